@@ -92,7 +92,7 @@ namespace RS11SetupUtility
             Form1.globalRef.analogs[j].AnalogNo = (byte)j;
             Form1.globalRef.analogs[j].EnsureDictionaryIsUpdated();
           }
-          uint version = GlobalClass.VersionMode;
+          string version = GlobalClass.VersionMode;
 
           RS11ConfigFileClass.SaveAllConfiguration(fileName);
 

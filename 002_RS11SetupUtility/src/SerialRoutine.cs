@@ -40,7 +40,8 @@ namespace RS11SetupUtility
             comPort.Parity = Parity.None;
             comPort.StopBits = StopBits.One;
             comPort.Handshake = Handshake.None;
-            comPort.ReceivedBytesThreshold = 1;
+            // Mono's SerialPort throws NotImplementedException on this setter; 1 is its default.
+            if (Type.GetType("Mono.Runtime") == null) comPort.ReceivedBytesThreshold = 1;
             // ReadLine throws TimeoutException if no complete line arrives within 3 s.
             comPort.ReadTimeout = 3000;
             // ReadLine waits for CR LF and returns the line without it.
@@ -192,7 +193,7 @@ namespace RS11SetupUtility
             comPort.StopBits = StopBits.One;
             comPort.Handshake = Handshake.None;
             comPort.ReadTimeout = 3000;
-            comPort.ReceivedBytesThreshold = 1;
+            if (Type.GetType("Mono.Runtime") == null) comPort.ReceivedBytesThreshold = 1;
             // DTR is raised here and dropped in ClosingPortRtn before the port is closed.
             comPort.DtrEnable = true;
             comPort.NewLine = "\r\n";
