@@ -11,13 +11,25 @@ namespace RS11SetupUtility
 
         public AboutBox1()
         {
+            InitializeComponent();
             globalRef = this;
+
+            lblProductName.Text = "RS11 Setup Utility";
+            lblVersion.Text = "Version " + GlobalClass.utilityVersion;
         }
 
         public Form1 AboutPage
         {
             set { _AboutPage = value; }
             get { return (_AboutPage); }
+        }
+
+        //**************************
+        // OK closes the About page
+        //**************************
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
     }
