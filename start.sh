@@ -8,5 +8,17 @@ dotnet build RS11SetupUtility.csproj -v q -nologo >/dev/null
 out=bin/Debug/net48
 [ -d "$HOME/myRS11Setup_files" ] || cp -r $out/myRS11Setup_files "$HOME/"
 export MONO_IOMAP=all
+
+# --- Help menu: support mail server and help viewer stand-ins ---
+# mail.vendor.example (the console's "Send Email") points at this machine, where Debian's
+# python3-aiosmtpd takes the mail on port 587 and prints it; it stops when the program ends.
+grep -q " mail.vendor.example" /etc/hosts || echo "127.0.0.1 mail.vendor.example" >> /etc/hosts
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:587 -c aiosmtpd.handlers.Debugging &
+smtp=$!
+( while kill -0 $$ 2>/dev/null; do sleep 2; done; kill $smtp 2>/dev/null ) &
+# Help > Help (F1): Mono's Help.ShowHelp opens the help file in the viewer this names.
+export MONO_HELP_VIEWER=xchm
+# --- end of Help menu block ---
+
 cd $out
 exec mono RS11SetupUtility.exe "$@"
