@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -60,6 +62,52 @@ namespace RS11SetupUtility.Tests
                 Thread.Sleep(50);
             }
             return condition();
+        }
+
+        /// <summary>A control or field of a form by its name, private ones included.</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Clicks a form's button or menu item, as the user does; call on the UI thread.</summary>
+        public static void Click(object owner, string name)
+        {
+            object item = Get<object>(owner, name);
+            if (item is ToolStripItem)
+                ((ToolStripItem)item).PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread and answers the message boxes it shows, in order,
+        /// with the buttons named (e.g. "Yes", "OK"); returns each box's caption and text.
+        /// </summary>
+        public static List<string> Answering(Action act, params string[] buttons)
+        {
+            var seen = new List<string>();
+            var watcher = new Thread(() =>
+            {
+                foreach (string button in buttons)
+                {
+                    Form box = null;
+                    if (!Wait(() => (box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible && f.Tag == null)) != null, 10000))
+                        return;
+                    box.Invoke((Action)(() =>
+                    {
+                        box.Tag = "answered";
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(box.Text + ": " + text?.GetValue(box));
+                        box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+                    }));
+                }
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
+            Ui(act);
+            watcher.Join(10000);
+            return seen;
         }
 
         public void Dispose()

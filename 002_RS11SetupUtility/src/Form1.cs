@@ -2387,8 +2387,7 @@ namespace RS11SetupUtility
             string[] filePaths = System.IO.Directory.GetFiles(path);
             foreach (string f in filePaths)
             {
-                int retString = f.LastIndexOf(@"\");
-                string retString1 = f.Remove(0, retString + 1);
+                string retString1 = System.IO.Path.GetFileName(f);
                 // Everything after the first dot is compared with "cfg", and the comparison is
                 // case-sensitive. "boat.cfg" matches, while "boat.old.cfg" (which gives "old.cfg")
                 // and "boat.CFG" do not. A name with no dot is compared whole.

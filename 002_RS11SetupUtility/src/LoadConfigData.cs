@@ -151,13 +151,13 @@ namespace RS11SetupUtility
             try
             {
                 // configFileSelected is null until a list item is clicked, so the current list
-                // selection is used instead.
+                // selection is used instead, under the same folder the click handlers use.
                 if (string.IsNullOrEmpty(fileName))
                 {
                     string selected = lbxFiles.GetItemText(lbxFiles.SelectedItem);
                     if (!string.IsNullOrEmpty(selected))
                     {
-                        fileName = selected; 
+                        fileName = GlobalClass.commonFolder + @"\myRS11Setup_files\" + selected; 
                     }
                     else
                     {
@@ -267,6 +267,7 @@ namespace RS11SetupUtility
             eepromTimer.Start();
             // The flag stays set from before the send until eepromTimer ticks, and
             // GlobalClass.EEPROM is read only after it is cleared.
+            GlobalClass.EEPROM.Clear();
             GlobalClass.EEPROMSent = true;
             SerialRoutine.globalRef.SendData("@`");
         }
@@ -565,7 +566,7 @@ namespace RS11SetupUtility
             }
             else
             {
-                RPMSettings.pulses[0]["Value"] = ppl_p1;
+                RPMSettings.pulses[0]["Value"] = ppl_p2;
                 RPMSettings.pulses[0]["Status"] = "StbdFlow";
             }
 

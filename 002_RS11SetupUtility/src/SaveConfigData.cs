@@ -98,6 +98,7 @@ namespace RS11SetupUtility
 
           System.Windows.Forms.MessageBox.Show(String.Format("Settings Saved. "), "Confirm Saved Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
           Form1.globalRef.toolStripStatusLabel2.Text = fileName;
+          GlobalClass.ConfigFileName = fileName;
         }
       }
       else
@@ -109,6 +110,7 @@ namespace RS11SetupUtility
 
         System.Windows.Forms.MessageBox.Show(String.Format("Settings Saved. "), "Confirm Saved Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
         Form1.globalRef.toolStripStatusLabel2.Text = fileName;
+        GlobalClass.ConfigFileName = fileName;
       }
     }
 
@@ -124,8 +126,7 @@ namespace RS11SetupUtility
 
       foreach (string cfgfile in allfiles)
       {
-        int lastPositionOfSlash = cfgfile.LastIndexOf("\\");
-        string filename = cfgfile.Remove(0, lastPositionOfSlash + 1);
+        string filename = Path.GetFileName(cfgfile);
         // The comparison is exact and case-sensitive, so "Rig1.cfg" does not match "rig1.cfg".
         if (fileName == filename)
         {
