@@ -11,7 +11,7 @@ namespace RS11SetupUtility.Tests
 {
     /// <summary>
     /// Starts the program once, the way it starts itself (Program.Main with "utility develop"),
-    /// on a UI thread of its own, after giving the test home folder a fresh copy of the shipped
+    /// on a UI thread of its own, after giving the test home folder (emptied first) a fresh copy of the shipped
     /// configuration folder. Tests reach the window through Form1.globalRef and Ui().
     /// </summary>
     public class ProgramFixture : IDisposable
@@ -21,8 +21,8 @@ namespace RS11SetupUtility.Tests
 
         public ProgramFixture()
         {
-            if (Directory.Exists(Files))
-                Directory.Delete(Files, true);
+            if (Directory.Exists(Home))
+                Directory.Delete(Home, true);
             CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "myRS11Setup_files"), Files);
             var main = typeof(Form1).Assembly.EntryPoint;
             var ui = new Thread(() => main.Invoke(null, new object[] { new[] { "utility", "develop" } }));
