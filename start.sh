@@ -8,5 +8,18 @@ dotnet build RS11SetupUtility.csproj -v q -nologo >/dev/null
 out=bin/Debug/net48
 [ -d "$HOME/myRS11Setup_files" ] || cp -r $out/myRS11Setup_files "$HOME/"
 export MONO_IOMAP=all
+
+# --- RS11 stand-ins (stubs/): the cable (socat) and the device, started before the program and
+# stopped after it. Enter the printed COM port (default /tmp/rs11-com, or $RS11_COM) in
+# Config > Set COMport. The program runs with stubs/ptyioctl.so, which lets it open the pty.
+com=${RS11_COM:-/tmp/rs11-com}
+stubs/rs11-cable.sh --build
+stubs/rs11-cable.sh "$com" > "$com.log" &
+cable=$!
+trap 'kill $cable 2>/dev/null' EXIT
+echo "RS11 stand-in COM port: $com (device log: $com.log)"
+export LD_PRELOAD=$PWD/stubs/ptyioctl.so
+# --- end of the RS11 stand-ins
+
 cd $out
-exec mono RS11SetupUtility.exe "$@"
+mono RS11SetupUtility.exe "$@"

@@ -28,6 +28,8 @@ namespace RS11SetupUtility
 
             TermWindowControl.globalRef.updateTerminal(sb);
             extConsole.globalRef.Info(sb, ": Query Printout  :");
+            // Collects the reply, one line each, for GetSerialNo, CheckForDevice and LoadConfigData.
+            GlobalClass.Query.Append(sb + "\r\n");
 
             // Check for presence of RS11
             if (GlobalClass.SearchDevice == true)

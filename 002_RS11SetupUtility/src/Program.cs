@@ -8,7 +8,8 @@ namespace RS11SetupUtility
         /// <summary>
         /// Creates what the code uses and nothing else creates: the analog and RPM dictionaries,
         /// which Form1's constructor reads, and the serial routine with a subscriber, without
-        /// which received lines are never routed. "utility" and "develop" on the command line
+        /// which received lines are never routed, and on Mono the pump that raises its
+        /// DataReceived. "utility" and "develop" on the command line
         /// show the Utilities menus.
         /// </summary>
         [STAThread]
@@ -19,6 +20,7 @@ namespace RS11SetupUtility
             new AnalogSettings();
             new RPMSettings();
             new SerialRoutine().NewSerialDataRecieved += delegate { };
+            if (Type.GetType("Mono.Runtime") != null) MonoDataReceivedPump.Start();
             Application.EnableVisualStyles();
             Application.Run(new Form1());
         }
