@@ -1,17 +1,13 @@
 using System;
 using System.Windows.Forms;
 using Xunit;
+using static RS11SetupUtility.Tests.ProgramFixture;
 
 namespace RS11SetupUtility.Tests
 {
     [Collection("Program")]
     public class ConnectionTests
     {
-        static void Click(string button)
-        {
-            ProgramFixture.Ui(() => ((Button)Form1.globalRef.Controls.Find(button, true)[0]).PerformClick());
-        }
-
         [Fact]
         public void ConnectFindsTheDeviceAndShowsItsStream()
         {
@@ -20,11 +16,11 @@ namespace RS11SetupUtility.Tests
                 Assert.Equal("Connected to RS11 (Ser#4321)", DeviceStandIn.Status);
                 Assert.Equal("3.50", GlobalClass.FirmwareVersion);
                 Assert.Contains("> @?", device.Log);
-                Assert.True(ProgramFixture.Wait(() => device.Log.Contains("> @>") && DeviceStandIn.Terminal.Contains("$PNOLA"), 5000));
-                Assert.True(ProgramFixture.Ui(() => Form1.globalRef.ledBulb1.On));
+                Assert.True(Wait(() => device.Log.Contains("> @>") && DeviceStandIn.Terminal.Contains("$PNOLA"), 5000));
+                Assert.True(Ui(() => Form1.globalRef.ledBulb1.On));
             }
             Assert.Equal("---", DeviceStandIn.Status);
-            Assert.False(ProgramFixture.Ui(() => Form1.globalRef.ledBulb1.On));
+            Assert.False(Ui(() => Form1.globalRef.ledBulb1.On));
         }
 
         [Fact]
@@ -35,16 +31,16 @@ namespace RS11SetupUtility.Tests
                 // CommandSendingRoutines is internal: its PPRCommand is reached by reflection.
                 var commands = typeof(Form1).Assembly.GetType("RS11SetupUtility.CommandSendingRoutines");
                 object sender = commands.GetField("globalRef").GetValue(null);
-                ProgramFixture.Ui(() => commands.GetMethod("PPRCommand").Invoke(sender, new object[] { "Stbd", "120" }));
-                Assert.True(ProgramFixture.Wait(() => device.Log.Contains("> @S120"), 5000));
-                Click("btnQuery");
-                Assert.True(ProgramFixture.Wait(() => DeviceStandIn.Terminal.Contains("[ppr 060/120]"), 5000));
+                Ui(() => commands.GetMethod("PPRCommand").Invoke(sender, new object[] { "Stbd", "120" }));
+                Assert.True(Wait(() => device.Log.Contains("> @S120"), 5000));
+                Ui(() => Click(Form1.globalRef, "btnQuery"));
+                Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("[ppr 060/120]"), 5000));
                 Assert.Contains("[ppr 060/120]", GlobalClass.Query.ToString());
                 // The query timer ends the reply, so streamed lines reach the queue again.
-                Assert.True(ProgramFixture.Wait(() => !GlobalClass.QuerySent, 3000));
+                Assert.True(Wait(() => !GlobalClass.QuerySent, 3000));
                 GlobalClass.PNOLA[7] = "none";
-                Click("btnReset");
-                Assert.True(ProgramFixture.Wait(() => GlobalClass.PNOLA[7] != "none", 5000));
+                Ui(() => Click(Form1.globalRef, "btnReset"));
+                Assert.True(Wait(() => GlobalClass.PNOLA[7] != "none", 5000));
             }
         }
 
@@ -54,16 +50,16 @@ namespace RS11SetupUtility.Tests
             using (var device = DeviceStandIn.Connect())
             {
                 int stops = device.Log.Split('\n').Length;
-                Click("btnStop");
-                Assert.True(ProgramFixture.Wait(() => device.Log.Split('\n').Length > stops && device.Log.TrimEnd().EndsWith("> @<"), 3000));
-                Assert.False(ProgramFixture.Ui(() => Form1.globalRef.ledBulb1.On));
+                Ui(() => Click(Form1.globalRef, "btnStop"));
+                Assert.True(Wait(() => device.Log.Split('\n').Length > stops && device.Log.TrimEnd().EndsWith("> @<"), 3000));
+                Assert.False(Ui(() => Form1.globalRef.ledBulb1.On));
                 System.Threading.Thread.Sleep(500);
                 string stopped = DeviceStandIn.Terminal;
                 System.Threading.Thread.Sleep(2500);
                 Assert.Equal(stopped, DeviceStandIn.Terminal);
-                Click("btnReset");
-                Assert.True(ProgramFixture.Wait(() => DeviceStandIn.Terminal.Length > stopped.Length + 20, 5000));
-                Assert.True(ProgramFixture.Ui(() => Form1.globalRef.ledBulb1.On));
+                Ui(() => Click(Form1.globalRef, "btnReset"));
+                Assert.True(Wait(() => DeviceStandIn.Terminal.Length > stopped.Length + 20, 5000));
+                Assert.True(Ui(() => Form1.globalRef.ledBulb1.On));
             }
         }
 
@@ -72,13 +68,13 @@ namespace RS11SetupUtility.Tests
         {
             using (var device = DeviceStandIn.Connect())
             {
-                Click("btnPause");
+                Ui(() => Click(TermWindowControl.globalRef, "btnPause"));
                 string paused = DeviceStandIn.Terminal;
                 System.Threading.Thread.Sleep(2500);
                 Assert.Equal(paused, DeviceStandIn.Terminal);
-                Click("btnPause");
-                Assert.True(ProgramFixture.Wait(() => DeviceStandIn.Terminal != paused, 5000));
-                Click("btnClear");
+                Ui(() => Click(TermWindowControl.globalRef, "btnPause"));
+                Assert.True(Wait(() => DeviceStandIn.Terminal != paused, 5000));
+                Ui(() => Click(TermWindowControl.globalRef, "btnClear"));
                 Assert.True(DeviceStandIn.Terminal.Length < 200);
             }
         }
@@ -87,11 +83,10 @@ namespace RS11SetupUtility.Tests
         public void ConnectingToAMissingPortShowsCannotBeOpened()
         {
             GlobalClass.COMPortSettingsDetails["COMport"] = "/tmp/rs11-test-no-such-port";
-            DeviceStandIn.ClickConnect();
-            Assert.True(DeviceStandIn.CloseWindow("SerialPort.Open()", 10000));
-            DeviceStandIn.CloseWindow("Tips for correction...", 5000);
+            var boxes = Answering(() => Form1.globalRef.connectToolStripMenuItem_Click(null, EventArgs.Empty), "OK", "OK");
+            Assert.Equal("SerialPort.Open(): /tmp/rs11-test-no-such-port cannot be opened", boxes[0]);
             Assert.False(SerialRoutine.globalRef.comPort.IsOpen);
-            Assert.Equal("Connect", ProgramFixture.Ui(() => Form1.globalRef.connectToolStripMenuItem.Text));
+            Assert.Equal("Connect", Ui(() => Form1.globalRef.connectToolStripMenuItem.Text));
         }
 
         [Fact]
@@ -100,22 +95,22 @@ namespace RS11SetupUtility.Tests
             string before = GlobalClass.COMPortSettingsDetails["COMport"];
             try
             {
-                ProgramFixture.Ui(() => Form1.globalRef.ComPortSetupOpen());
-                ProgramFixture.Ui(() =>
+                Ui(() => Form1.globalRef.ComPortSetupOpen());
+                Ui(() =>
                 {
                     var dialog = ComportSetup.globalRef;
-                    Assert.Equal(before, dialog.Controls.Find("cbxCOMport", true)[0].Text);
-                    dialog.Controls.Find("cbxCOMport", true)[0].Text = "/tmp/rs11-com";
-                    ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+                    Assert.Equal(before, Get<ComboBox>(dialog, "cbxCOMport").Text);
+                    Get<ComboBox>(dialog, "cbxCOMport").Text = "/tmp/rs11-com";
+                    Click(dialog, "btnOK");
                     Assert.False(dialog.Visible);
                 });
                 Assert.Equal("/tmp/rs11-com", GlobalClass.COMPortSettingsDetails["COMport"]);
-                Assert.Equal("/tmp/rs11-com", ProgramFixture.Ui(() => Form1.globalRef.toolStripStatusLabel1.Text));
+                Assert.Equal("/tmp/rs11-com", Ui(() => Form1.globalRef.toolStripStatusLabel1.Text));
             }
             finally
             {
                 GlobalClass.COMPortSettingsDetails["COMport"] = before;
-                ProgramFixture.Ui(() => Form1.globalRef.toolStripStatusLabel1.Text = before);
+                Ui(() => Form1.globalRef.toolStripStatusLabel1.Text = before);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -46,7 +45,7 @@ namespace RS11SetupUtility.Tests
 
         public static string Terminal
         {
-            get { return ProgramFixture.Ui(() => Form1.globalRef.Controls.Find("tbxTerminal", true)[0].Text); }
+            get { return ProgramFixture.Ui(() => ProgramFixture.Get<TextBox>(TermWindowControl.globalRef, "tbxTerminal").Text); }
         }
 
         /// <summary>Connects the program to a fresh stand-in and waits until the device search is over.</summary>
@@ -61,20 +60,10 @@ namespace RS11SetupUtility.Tests
             return device;
         }
 
-        /// <summary>Connect/Disconnect, without waiting: a message box it shows would block.</summary>
+        /// <summary>Connect/Disconnect, without waiting for it on the UI thread.</summary>
         public static void ClickConnect()
         {
             Form1.globalRef.BeginInvoke((MethodInvoker)delegate { Form1.globalRef.connectToolStripMenuItem_Click(null, EventArgs.Empty); });
-        }
-
-        /// <summary>Waits for an open window with this title and closes it; false if none came.</summary>
-        public static bool CloseWindow(string title, int ms)
-        {
-            Form found = null;
-            ProgramFixture.Wait(() => (found = ProgramFixture.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == title))) != null, ms);
-            if (found != null)
-                ProgramFixture.Ui(() => found.Close());
-            return found != null;
         }
 
         public void Dispose()
