@@ -3,10 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static RS11SetupUtility.Tests.ProgramFixture;
 
 namespace RS11SetupUtility.Tests
 {
@@ -16,45 +16,43 @@ namespace RS11SetupUtility.Tests
     [Collection("Program")]
     public class HelpMenuTests
     {
-        static ToolStripMenuItem HelpItem(string text)
+        static string ConsoleText
         {
-            var help = Form1.globalRef.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "Help");
-            return help.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+            get { return Ui(() => Get<RichTextBox>(extConsole.globalRef, "rtfConsole").Text); }
         }
 
-        static T ConsoleControl<T>(string name) where T : Control
+        /// <summary>Fills the console's e-mail fields, presses Send Email and answers its box.</summary>
+        static string SendEmail(string from, string comment, string configFile)
         {
-            return (T)extConsole.globalRef.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// Waits for the program's modal message box, returns its text and closes it.
-        /// </summary>
-        static string CloseMessageBox()
-        {
-            Form box = null;
-            Assert.True(ProgramFixture.Wait(() => (box = ProgramFixture.Ui(() =>
-                Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, 20000),
-                "no message box");
-            string text = ProgramFixture.Ui(() => string.Join(" ", box.GetType()
-                .GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))).Trim());
-            ProgramFixture.Ui(() => box.Close());
-            return text;
-        }
-
-        /// <summary>Fills the console's e-mail fields and presses Send Email.</summary>
-        static void SendEmail(string from, string comment, string configFile)
-        {
-            ProgramFixture.Ui(() =>
+            Ui(() =>
             {
-                HelpItem("Troubleshooting Console").PerformClick();
-                ConsoleControl<TextBox>("tbxEmailAddress").Text = from;
-                ConsoleControl<TextBox>("tbxSubj").Text = "Help menu test";
-                ConsoleControl<RichTextBox>("rtfComment").Text = comment;
-                ConsoleControl<Label>("lblConfigFile").Text = configFile;
+                Click(Form1.globalRef, "troubleshootingConsoleToolStripMenuItem");
+                Get<TextBox>(extConsole.globalRef, "tbxEmailAddress").Text = from;
+                Get<TextBox>(extConsole.globalRef, "tbxSubj").Text = "Help menu test";
+                Get<RichTextBox>(extConsole.globalRef, "rtfComment").Text = comment;
+                Get<Label>(extConsole.globalRef, "lblConfigFile").Text = configFile;
             });
-            Form1.globalRef.BeginInvoke(new Action(() => ConsoleControl<Button>("btnSendEmail").PerformClick()));
+            return Answering(() => Click(extConsole.globalRef, "btnSendEmail"), "OK").Single();
+        }
+
+        [Fact]
+        public void ConsoleShowsTheLogOfAConnectAndAQueryAndClearEmptiesIt()
+        {
+            Ui(() => Click(Form1.globalRef, "troubleshootingConsoleToolStripMenuItem"));
+            Assert.True(Ui(() => extConsole.globalRef.Visible));
+            using (DeviceStandIn.Connect())
+            {
+                Assert.True(Wait(() => ConsoleText.Contains(",info,: COMport Status  :,RunEvent() called"), 10000), ConsoleText);
+                // Lines logged from the serial threads come through the UI thread, so none lands between the two.
+                Assert.Equal("", Ui(() =>
+                {
+                    Click(extConsole.globalRef, "btnClearConsole");
+                    return Get<RichTextBox>(extConsole.globalRef, "rtfConsole").Text;
+                }));
+
+                Ui(() => Click(Form1.globalRef, "btnQuery"));
+                Assert.True(Wait(() => ConsoleText.Contains(",info,: Query Printout  :,RS11 v3.50 #1234"), 10000), ConsoleText);
+            }
         }
 
         [Fact]
@@ -68,18 +66,17 @@ namespace RS11SetupUtility.Tests
             server.BeginOutputReadLine();
             try
             {
-                Assert.True(ProgramFixture.Wait(() =>
+                Assert.True(Wait(() =>
                 {
                     try { using (new TcpClient("127.0.0.1", 587)) return true; }
                     catch (SocketException) { return false; }
                 }, 10000), "mail server did not start");
-                ProgramFixture.Ui(() => extConsole.globalRef.Info("dial A3 reads high", "Help menu test"));
-                string config = Path.Combine(ProgramFixture.Files, "RS11Default.cfg");
+                Ui(() => extConsole.globalRef.Info("dial A3 reads high", "Help menu test"));
 
-                SendEmail("tech@example.org", "Please check A3", config);
+                Assert.Equal(": Email Sent Successfully!!",
+                    SendEmail("tech@example.org", "Please check A3", Path.Combine(Files, "RS11Default.cfg")));
 
-                Assert.Equal("Email Sent Successfully!!", CloseMessageBox());
-                Assert.True(ProgramFixture.Wait(() => { lock (output) return output.ToString().Contains("END MESSAGE"); }, 10000));
+                Assert.True(Wait(() => { lock (output) return output.ToString().Contains("END MESSAGE"); }, 10000));
                 string mail = output.ToString();
                 Assert.Contains("User's Comment: Please check A3", mail);
                 Assert.Contains("info,Help menu test,dial A3 reads high", mail);
@@ -95,9 +92,7 @@ namespace RS11SetupUtility.Tests
         [Fact]
         public void EmptySenderAddressShowsCannotSendMessage()
         {
-            SendEmail("", "no sender", "");
-
-            Assert.StartsWith("Cannot send message: ", CloseMessageBox());
+            Assert.StartsWith(": Cannot send message: ", SendEmail("", "no sender", ""));
         }
 
         [Fact]
@@ -107,10 +102,10 @@ namespace RS11SetupUtility.Tests
             string file = Path.Combine(Directory.GetCurrentDirectory(), "help files", "RS11SetupUtilityHelp.chm");
             Assert.True(File.Exists(file));
 
-            ProgramFixture.Ui(() => HelpItem("Help").PerformClick());
+            Ui(() => Click(Form1.globalRef, "helpToolStripMenuItem1"));
 
             Process viewer = null;
-            Assert.True(ProgramFixture.Wait(() => (viewer = Process.GetProcessesByName("xchm").FirstOrDefault(p =>
+            Assert.True(Wait(() => (viewer = Process.GetProcessesByName("xchm").FirstOrDefault(p =>
                 File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(file))) != null, 10000), "no viewer on " + file);
             viewer.Kill();
         }
@@ -118,16 +113,15 @@ namespace RS11SetupUtility.Tests
         [Fact]
         public void AboutShowsTheNameAndVersionAndOkClosesIt()
         {
-            ProgramFixture.Ui(() => HelpItem("About").PerformClick());
+            Ui(() => Click(Form1.globalRef, "aboutToolStripMenuItem"));
 
-            var about = ProgramFixture.Ui(() => AboutBox1.globalRef);
-            Assert.True(ProgramFixture.Ui(() => about.Visible));
-            string texts = ProgramFixture.Ui(() => string.Join("|", about.Controls.Cast<Control>().Select(c => c.Text)));
-            Assert.Contains("RS11 Setup Utility", texts);
-            Assert.Contains("Version " + GlobalClass.utilityVersion, texts);
+            var about = Ui(() => AboutBox1.globalRef);
+            Assert.True(Ui(() => about.Visible));
+            Assert.Equal("RS11 Setup Utility", Ui(() => Get<Label>(about, "lblProductName").Text));
+            Assert.Equal("Version " + GlobalClass.utilityVersion, Ui(() => Get<Label>(about, "lblVersion").Text));
 
-            ProgramFixture.Ui(() => about.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
-            Assert.False(ProgramFixture.Ui(() => about.Visible));
+            Ui(() => Click(about, "btnOK"));
+            Assert.False(Ui(() => about.Visible));
         }
     }
 }
