@@ -1,16 +1,28 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace RS11SetupUtility
 {
+    /// <summary>
+    /// Properties of one analog dial: the nine saved keys of AnalogSettings.settings[AnalogNumber]
+    /// (divisions, scale, crossovers, band colours), written to the viewer settings file.
+    /// The dial's counterpart of RPMSetup.
+    /// </summary>
     public partial class AnalogSetupForm : Form
     {
         public static AnalogSetupForm globalRef;
 
         private Form1 _ANALOGSet;
 
+        // The colour boxes list Green, Yellow and Red, in this order.
+        private static readonly Color[] dialColors = { Color.LawnGreen, Color.Yellow, Color.Red };
+
         public AnalogSetupForm()
         {
+            InitializeComponent();
             globalRef = this;
         }
 
@@ -22,8 +34,105 @@ namespace RS11SetupUtility
 
         public int AnalogNumber { get; set; }
 
+        /// <summary>
+        /// Set AnalogNumber first: the title and the values come from that dial's settings.
+        /// </summary>
         public void SetupFormSet()
         {
+            Dictionary<string, string> s = AnalogSettings.settings[AnalogNumber];
+            Text += " [A" + (AnalogNumber + 1) + "]";
+            nudDivisions.Value = Decimal.Parse(s["Divisions"], CultureInfo.InvariantCulture);
+            nudSubDivisions.Value = Decimal.Parse(s["SubDivisions"], CultureInfo.InvariantCulture);
+            nudDialmin.Value = Decimal.Parse(s["Minimum"], CultureInfo.InvariantCulture);
+            nudD_Xover1.Value = Decimal.Parse(s["LowToMid"], CultureInfo.InvariantCulture);
+            nudD_Xover2.Value = Decimal.Parse(s["MidToHigh"], CultureInfo.InvariantCulture);
+            nudDialmax.Value = Decimal.Parse(s["Maximum"], CultureInfo.InvariantCulture);
+            cbxD_LowColor.SelectedIndex = GetColorIndex(s["LowColor"]);
+            cbxD_MidColor.SelectedIndex = GetColorIndex(s["MidColor"]);
+            cbxD_HighColor.SelectedIndex = GetColorIndex(s["HighColor"]);
+            btnApply.Enabled = false;
+        }
+
+        /// <summary>
+        /// A colour outside the three offered shows as Green.
+        /// </summary>
+        private int GetColorIndex(string hex)
+        {
+            int argb = ColorTranslator.FromHtml(hex).ToArgb();
+            return Math.Max(0, Array.FindIndex(dialColors, c => c.ToArgb() == argb));
+        }
+
+        private void Setting_Changed(object sender, EventArgs e)
+        {
+            btnApply.Enabled = true;
+        }
+
+        /// <summary>
+        /// The scale must rise from Min through both crossovers to Max; otherwise a warning is
+        /// shown and nothing is saved.
+        /// </summary>
+        private bool ValuesInOrder()
+        {
+            if (nudDialmin.Value <= nudD_Xover1.Value && nudD_Xover1.Value <= nudD_Xover2.Value
+                && nudD_Xover2.Value <= nudDialmax.Value && nudDialmin.Value < nudDialmax.Value)
+                return true;
+            MessageBox.Show("Values must rise from Min through Low and High Crossover to Max",
+                "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// Stores the values in the invariant culture and the colours as RPMSetup writes them,
+        /// saves the dial's line of the viewer settings file and redraws the dial.
+        /// </summary>
+        private void SaveDialSettings()
+        {
+            Dictionary<string, string> s = AnalogSettings.settings[AnalogNumber];
+            s["Divisions"] = ((int)nudDivisions.Value).ToString(CultureInfo.InvariantCulture);
+            s["SubDivisions"] = ((int)nudSubDivisions.Value).ToString(CultureInfo.InvariantCulture);
+            s["Minimum"] = nudDialmin.Value.ToString(CultureInfo.InvariantCulture);
+            s["LowToMid"] = nudD_Xover1.Value.ToString(CultureInfo.InvariantCulture);
+            s["MidToHigh"] = nudD_Xover2.Value.ToString(CultureInfo.InvariantCulture);
+            s["Maximum"] = nudDialmax.Value.ToString(CultureInfo.InvariantCulture);
+            s["LowColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_LowColor.SelectedIndex]);
+            s["MidColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_MidColor.SelectedIndex]);
+            s["HighColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_HighColor.SelectedIndex]);
+            RS11SettingsFileClass.SaveDials(AnalogNumber);
+            Form1.globalRef.DialSetup(AnalogNumber);
+            btnApply.Enabled = false;
+        }
+
+        private void btnApply_Click(object sender, EventArgs e)
+        {
+            if (ValuesInOrder())
+                SaveDialSettings();
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (btnApply.Enabled)
+            {
+                if (!ValuesInOrder())
+                    return;
+                SaveDialSettings();
+            }
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// OK, Cancel and the close box all end here: the dial's setup button is enabled again
+        /// and the form only hidden, as RPMSetup does.
+        /// </summary>
+        private void AnalogSetupForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Form1.globalRef.EnableDisableDialPropertyButton(AnalogNumber, false);
+            Hide();
+            e.Cancel = true;
         }
     }
 }
