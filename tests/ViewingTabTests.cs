@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RS11SetupUtility.Tests.ProgramFixture;
 
 namespace RS11SetupUtility.Tests
 {
@@ -17,7 +17,7 @@ namespace RS11SetupUtility.Tests
     [Collection("Program")]
     public class ViewingTabTests
     {
-        static readonly string ViewerFile = Path.Combine(ProgramFixture.Files, "viewerSettings", "RS11Viewer.cfg");
+        static readonly string ViewerFile = Path.Combine(Files, "viewerSettings", "RS11Viewer.cfg");
 
         static Form1 Main { get { return Form1.globalRef; } }
 
@@ -25,26 +25,21 @@ namespace RS11SetupUtility.Tests
         static void Feed(string line)
         {
             GlobalClass.INData.Enqueue(line);
-            ProgramFixture.Ui(() => typeof(Form1).GetMethod("displayUpdateTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
+            Ui(() => typeof(Form1).GetMethod("displayUpdateTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Main, new object[] { null, EventArgs.Empty }));
         }
 
         /// <summary>Clicks a button of the main window as a user does, on its tab.</summary>
-        static void Click(Button b)
+        static void ClickOnItsTab(Button b)
         {
             ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
             b.PerformClick();
         }
 
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         /// <summary>The colour at a point on the scale, radius fraction f of the dial's centre.</summary>
         static Color PixelAt(Control c, float degrees, float f)
         {
-            return ProgramFixture.Ui(() =>
+            return Ui(() =>
             {
                 using (Bitmap b = new Bitmap(c.Width, c.Height))
                 {
@@ -60,7 +55,7 @@ namespace RS11SetupUtility.Tests
         public void DialShowsTheCalibratedPNOLAValueWithItsNeedle()
         {
             var config = AnalogSettings.configs[1];
-            ProgramFixture.Ui(() =>
+            Ui(() =>
             {
                 config["Volt1"] = "0.5"; config["Value1"] = "0"; config["Volt2"] = "4.5"; config["Value2"] = "100";
             });
@@ -76,7 +71,7 @@ namespace RS11SetupUtility.Tests
             }
             finally
             {
-                ProgramFixture.Ui(() =>
+                Ui(() =>
                 {
                     config["Volt1"] = "0"; config["Value1"] = "0"; config["Volt2"] = "10"; config["Value2"] = "10";
                 });
@@ -86,7 +81,7 @@ namespace RS11SetupUtility.Tests
         [Fact]
         public void ResetPutsEveryDialBackToItsMinimumWithoutNeedle()
         {
-            ProgramFixture.Ui(() =>
+            Ui(() =>
             {
                 foreach (AnalogDial d in Main.dialCtl) { d.DialON = true; d.Value = 60; d.DisplayValue = 60; }
                 Main.rpmCtrl[0].DialON = true; Main.rpmCtrl[0].Value = 3; Main.rpmCtrl[0].DisplayValue = 3000;
@@ -129,33 +124,33 @@ namespace RS11SetupUtility.Tests
         public void DialSetupChangesScaleAndColoursSavesThemAndEnablesTheButtonAgain()
         {
             string saved = File.ReadAllText(ViewerFile);
-            CultureInfo culture = ProgramFixture.Ui(() => Thread.CurrentThread.CurrentCulture);
+            CultureInfo culture = Ui(() => Thread.CurrentThread.CurrentCulture);
             try
             {
-                ProgramFixture.Ui(() =>
+                Ui(() =>
                 {
                     // A decimal comma culture: the file keeps invariant numbers.
                     Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                    Click(Main.btnDialSetup_A3);
+                    ClickOnItsTab(Main.btnDialSetup_A3);
                 });
                 AnalogSetupForm form = Main.dials;
-                Assert.True(ProgramFixture.Ui(() => form.Visible && form.Text.EndsWith("[A3]") && !Main.btnDialSetup_A3.Enabled));
-                ProgramFixture.Ui(() =>
+                Assert.True(Ui(() => form.Visible && form.Text.EndsWith("[A3]") && !Main.btnDialSetup_A3.Enabled));
+                Ui(() =>
                 {
-                    Find<NumericUpDown>(form, "nudDialmax").Value = 150.5m;
-                    Find<ComboBox>(form, "cbxD_HighColor").SelectedIndex = 2;
-                    Find<Button>(form, "btnOK").PerformClick();
+                    Get<NumericUpDown>(form, "nudDialmax").Value = 150.5m;
+                    Get<ComboBox>(form, "cbxD_HighColor").SelectedIndex = 2;
+                    Get<Button>(form, "btnOK").PerformClick();
                 });
                 Assert.Contains("2,4,5,0,25,75,150.5,#ff0000,#ffff00,#ff0000,", File.ReadAllLines(ViewerFile));
                 AnalogDial dial = Main.dialCtl[2];
                 Assert.Equal(150.5f, dial.MaxValue);
                 Assert.Equal(Color.Red.ToArgb(), dial.HiColor.ToArgb());
-                Assert.True(ProgramFixture.Ui(() => !form.Visible && Main.btnDialSetup_A3.Enabled));
+                Assert.True(Ui(() => !form.Visible && Main.btnDialSetup_A3.Enabled));
             }
             finally
             {
                 File.WriteAllText(ViewerFile, saved);
-                ProgramFixture.Ui(() =>
+                Ui(() =>
                 {
                     Thread.CurrentThread.CurrentCulture = culture;
                     AnalogSettings.settings[2]["Maximum"] = "100";
@@ -169,21 +164,14 @@ namespace RS11SetupUtility.Tests
         public void DialSetupRefusesCrossoversOutOfOrderAndCancelKeepsTheSettings()
         {
             string saved = File.ReadAllText(ViewerFile);
-            ProgramFixture.Ui(() => Click(Main.btnDialSetup_A4));
+            Ui(() => ClickOnItsTab(Main.btnDialSetup_A4));
             AnalogSetupForm form = Main.dials;
-            ProgramFixture.Ui(() =>
-            {
-                Find<NumericUpDown>(form, "nudD_Xover1").Value = 80;
-                form.BeginInvoke(new MethodInvoker(Find<Button>(form, "btnOK").PerformClick));
-            });
-            Form warning = null;
-            Assert.True(ProgramFixture.Wait(() => (warning = ProgramFixture.Ui(() =>
-                Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Invalid Input"))) != null, 5000));
-            ProgramFixture.Ui(() => warning.Close());
-            Assert.True(ProgramFixture.Ui(() => form.Visible && !Main.btnDialSetup_A4.Enabled));
+            Ui(() => Get<NumericUpDown>(form, "nudD_Xover1").Value = 80);
+            Assert.StartsWith("Invalid Input", Answering(() => Get<Button>(form, "btnOK").PerformClick(), "OK")[0]);
+            Assert.True(Ui(() => form.Visible && !Main.btnDialSetup_A4.Enabled));
 
-            ProgramFixture.Ui(() => Find<Button>(form, "btnCancel").PerformClick());
-            Assert.True(ProgramFixture.Ui(() => !form.Visible && Main.btnDialSetup_A4.Enabled));
+            Ui(() => Get<Button>(form, "btnCancel").PerformClick());
+            Assert.True(Ui(() => !form.Visible && Main.btnDialSetup_A4.Enabled));
             Assert.Equal("25", AnalogSettings.settings[3]["LowToMid"]);
             Assert.Equal(saved, File.ReadAllText(ViewerFile));
         }
@@ -195,11 +183,11 @@ namespace RS11SetupUtility.Tests
             TachGauge tach = Main.rpmCtrl[0];
             try
             {
-                ProgramFixture.Ui(() =>
+                Ui(() =>
                 {
-                    Click(Main.btnSetup_port);
-                    Find<RadioButton>(Main.rpmSet, "rbnFuelFlow").Checked = true;
-                    Find<Button>(Main.rpmSet, "btnOK").PerformClick();
+                    ClickOnItsTab(Main.btnSetup_port);
+                    Get<RadioButton>(Main.rpmSet, "rbnFuelFlow").Checked = true;
+                    Get<Button>(Main.rpmSet, "btnOK").PerformClick();
                 });
                 Assert.Equal("Fuel Flow", RPMSettings.tachs[0]["DataToDisplay"]);
                 Assert.Equal("Port Fuel Flow", tach.DialText1);
@@ -212,7 +200,7 @@ namespace RS11SetupUtility.Tests
                 Assert.Equal(40f, tach.Value);
                 Assert.Equal(40f, tach.DisplayValue);
 
-                ProgramFixture.Ui(() => Click(Main.btnToggle_port));
+                Ui(() => ClickOnItsTab(Main.btnToggle_port));
                 Feed("$PNOLF,0,40");
                 Assert.Equal("gallons/hour", tach.DialText2);
                 Assert.Equal(10.57f, tach.DisplayValue, 2);
@@ -221,7 +209,7 @@ namespace RS11SetupUtility.Tests
             {
                 File.WriteAllText(ViewerFile, saved);
                 RPMSettings.pulses[0]["Value"] = "000";
-                ProgramFixture.Ui(() =>
+                Ui(() =>
                 {
                     foreach (var kv in RPMSettings.DefaultRPMSettings)
                         RPMSettings.tachs[0][kv.Key] = kv.Value;
@@ -243,7 +231,7 @@ namespace RS11SetupUtility.Tests
                 Assert.Equal(2.45f, tach.Value, 3);
                 Assert.Equal(2450f, tach.DisplayValue);
 
-                ProgramFixture.Ui(() => Click(Main.btnToggle_stbd));
+                Ui(() => ClickOnItsTab(Main.btnToggle_stbd));
                 Feed("$PNOLA,0.50,1.25,2.00,2.50,3.00,4.50,0043c920,00001518");
                 Feed("$ERRPM,E,1,2450,0.0,A");
                 Assert.Equal("Engine Hours", tach.DialText2);
@@ -253,7 +241,7 @@ namespace RS11SetupUtility.Tests
             finally
             {
                 RPMSettings.pulses[1]["Value"] = "000";
-                ProgramFixture.Ui(() => Main.RPMSetup(1));
+                Ui(() => Main.RPMSetup(1));
             }
         }
     }
