@@ -176,7 +176,7 @@ namespace RS11SetupUtility
                     p.Width = major ? 2 : 1;
                     g.DrawLine(p, Polar(ctr, (major ? 0.7f : 0.78f) * r, a), Polar(ctr, 0.9f * r, a));
                     if (major)
-                        g.DrawString((min + span * t / ticks).ToString("0.##"), small, fore, Polar(ctr, 0.6f * r, a), centred);
+                        g.DrawString((min + span * t / ticks).ToString("0.##"), small, fore, Polar(ctr, 0.62f * r, a), centred);
                 }
                 g.DrawString(text1, c.Font, fore, ctr.X, ctr.Y - 0.32f * r, centred);
                 g.DrawString(text2, small, fore, ctr.X, ctr.Y + 0.68f * r, centred);
