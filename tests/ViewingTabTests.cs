@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -29,11 +30,17 @@ namespace RS11SetupUtility.Tests
                 .Invoke(Main, new object[] { null, EventArgs.Empty }));
         }
 
-        /// <summary>Clicks a button of the main window as a user does, on its tab.</summary>
+        /// <summary>
+        /// Clicks a button of the main window as a user does, on its tab, then shows the tab that
+        /// was shown before (a button on a hidden tab ignores PerformClick).
+        /// </summary>
         static void ClickOnItsTab(Button b)
         {
-            ((TabControl)b.Parent.Parent).SelectedTab = (TabPage)b.Parent;
+            TabControl tabs = (TabControl)b.Parent.Parent;
+            TabPage shown = tabs.SelectedTab;
+            tabs.SelectedTab = (TabPage)b.Parent;
             b.PerformClick();
+            tabs.SelectedTab = shown;
         }
 
         /// <summary>The colour at a point on the scale, radius fraction f of the dial's centre.</summary>
@@ -79,23 +86,22 @@ namespace RS11SetupUtility.Tests
         }
 
         [Fact]
-        public void ResetPutsEveryDialBackToItsMinimumWithoutNeedle()
+        public void WhileConnectedDialsAndTachFollowTheDeviceAndDisconnectReturnsThemToTheirMinimum()
         {
-            Ui(() =>
+            RPMSettings.pulses[0]["Value"] = "060";
+            try
             {
-                foreach (AnalogDial d in Main.dialCtl) { d.DialON = true; d.Value = 60; d.DisplayValue = 60; }
-                Main.rpmCtrl[0].DialON = true; Main.rpmCtrl[0].Value = 3; Main.rpmCtrl[0].DisplayValue = 3000;
-                Main.ConsoleAutoreset();
-            });
-            foreach (AnalogDial d in Main.dialCtl)
-            {
-                Assert.False(d.DialON);
-                Assert.Equal(d.MinValue, d.Value);
-                Assert.Equal(d.MinValue, d.DisplayValue);
+                using (DeviceStandIn.Connect())
+                    Assert.True(Wait(() => Main.dialCtl.All(d => d.DialON && d.Value > 0 && d.DisplayValue == d.Value)
+                        && Main.rpmCtrl[0].DialON && Main.rpmCtrl[0].DisplayValue > 2000, 10000));
+                Assert.True(Wait(() => Main.dialCtl.All(d => !d.DialON && d.Value == d.MinValue && d.DisplayValue == d.MinValue)
+                    && Main.rpmCtrl[0].Value == 0, 5000));
+                Assert.NotEqual(Color.OrangeRed.ToArgb(), PixelAt(Main.dialCtl[0], 135, 0.5f).ToArgb());
             }
-            Assert.Equal(0f, Main.rpmCtrl[0].Value);
-            Assert.Equal(0f, Main.rpmCtrl[0].DisplayValue);
-            Assert.NotEqual(Color.OrangeRed.ToArgb(), PixelAt(Main.dialCtl[0], 135, 0.5f).ToArgb());
+            finally
+            {
+                RPMSettings.pulses[0]["Value"] = "000";
+            }
         }
 
         [Fact]
