@@ -8,6 +8,8 @@ dotnet build RS11SetupUtility.csproj -v q -nologo >/dev/null
 out=bin/Debug/net48
 [ -d "$HOME/myRS11Setup_files" ] || cp -r $out/myRS11Setup_files "$HOME/"
 export MONO_IOMAP=all
+# Windows' UI font mapped to a metric-compatible one, so texts fit the forms.
+export FONTCONFIG_FILE=$PWD/stubs/fonts.conf
 
 # --- RS11 stand-ins (stubs/): the cable (socat) and the device, started before the program and
 # stopped after it. Enter the printed COM port (default /tmp/rs11-com, or $RS11_COM) in
