@@ -8,6 +8,8 @@ dotnet build RS11SetupUtility.csproj -v q -nologo >/dev/null
 out=bin/Debug/net48
 [ -d "$HOME/myRS11Setup_files" ] || cp -r $out/myRS11Setup_files "$HOME/"
 export MONO_IOMAP=all
+# Windows' UI font mapped to a metric-compatible one, so texts fit the forms.
+export FONTCONFIG_FILE=$PWD/stubs/fonts.conf
 
 # --- Help menu: support mail server and help viewer stand-ins ---
 # mail.vendor.example (the console's "Send Email") points at this machine, where Debian's
