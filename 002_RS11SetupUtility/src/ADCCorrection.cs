@@ -3,6 +3,9 @@ using System.Windows.Forms;
 
 namespace RS11SetupUtility
 {
+    /// <summary>
+    /// In-house ADC correction: sends "@*+n" or "@*-n" through ADCCorrectCommand.
+    /// </summary>
     public partial class ADCCorrection : Form
     {
         public static ADCCorrection globalRef;
@@ -11,7 +14,13 @@ namespace RS11SetupUtility
 
         public ADCCorrection()
         {
+            InitializeComponent();
+
+            ///Make Event Handlers easier to get to
             globalRef = this;
+
+            // Selecting the placeholder lets the first typed digit replace it.
+            tbxADCNo.SelectAll();
         }
 
         public Form1 ADCCorrect
@@ -20,5 +29,45 @@ namespace RS11SetupUtility
             get { return (_ADCCorrect); }
         }
 
+        /// <summary>
+        /// Hides instead of closing so the instance is reused.
+        /// </summary>
+        private void ADCCorrection_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.Hide();
+
+            e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Only digits and Backspace pass. Enter moves focus to the Send button.
+        /// </summary>
+        private void tbxADCNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == 8)
+                return;
+
+            if (e.KeyChar == '\r')
+                btnSend.Focus();
+
+            if (e.KeyChar < '0' || e.KeyChar > '9')
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            CommandSendingRoutines.globalRef.ADCCorrectCommand(rbnPlus.Checked, tbxADCNo.Text);
+
+            this.Hide();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            CommandSendingRoutines.globalRef.CommandData = string.Empty;
+
+            this.Hide();
+        }
     }
 }

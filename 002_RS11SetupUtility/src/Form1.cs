@@ -1134,7 +1134,8 @@ namespace RS11SetupUtility
 
         private void showDetailsToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            custDisp = new CustDetailDisplay();
+            if (!custDetailOpened)
+                custDisp = new CustDetailDisplay();
             custDetailWindowStatus();
         }
         public void custDetailDisplayOpen()
@@ -1186,7 +1187,8 @@ namespace RS11SetupUtility
 
         private void showDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            custDisp = new CustDetailDisplay();
+            if (!custDetailOpened)
+                custDisp = new CustDetailDisplay();
             custDetailWindowStatus();
         }
 
@@ -1197,7 +1199,8 @@ namespace RS11SetupUtility
 
         private void checkCalculationsToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            detailed = new DetailDisplay();
+            if (!detailOpened)
+                detailed = new DetailDisplay();
             detailWindowStatus();
         }
         public void detailDisplayOpen()
