@@ -95,7 +95,7 @@ namespace RS11SetupUtility
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.Silver;
-            this.ClientSize = new System.Drawing.Size(580, 191);
+            this.ClientSize = new System.Drawing.Size(580, 215);
             this.ControlBox = false;
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.lvwCalcs);

@@ -42,7 +42,7 @@ namespace RS11SetupUtility
             // colFields
             // 
             this.colFields.Text = "Fields";
-            this.colFields.Width = 320;
+            this.colFields.Width = 420;
             // 
             // timer1
             // 
@@ -53,7 +53,7 @@ namespace RS11SetupUtility
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 130);
+            this.ClientSize = new System.Drawing.Size(520, 130);
             this.Controls.Add(this.lvwSentences);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "RS11TestingViewer";
