@@ -23,6 +23,7 @@ namespace RS11SetupUtility.Tests
             DetailDisplay window = main.detailed;
             Assert.True(Ui(() => window.Visible));
 
+            int field = Ui(() => main.analogs[0].cbxField.SelectedIndex);
             Ui(() => main.analogs[0].cbxField.SelectedIndex = 1);
             Ui(() => main.analogs[0].btnCalc_Click(null, null));
             string[][] rows = Rows(window, "lvwCalcs");
@@ -36,6 +37,20 @@ namespace RS11SetupUtility.Tests
             Ui(() => Click(main, "checkCalculationsToolStripMenuItem"));
             Ui(() => Click(main.detailed, "btnClose"));
             Assert.False(Ui(() => main.detailed.Visible || Get<ToolStripMenuItem>(main, "checkCalculationsToolStripMenuItem").Checked));
+            Ui(() => main.analogs[0].cbxField.SelectedIndex = field);
+        }
+
+        [Fact]
+        public void CalibrationValueCheckerOpensAndClosesFromItsMenuItem()
+        {
+            Form1 main = Form1.globalRef;
+            Ui(() => Click(main, "showDetailsToolStripMenuItem"));
+            CustDetailDisplay window = main.custDisp;
+            Assert.True(Ui(() => window.Visible));
+            Assert.Equal(GlobalClass.calcs[5]["Control(Z)"], Ui(() => window.lblControlA6.Text));
+
+            Ui(() => Click(main, "showDetailsToolStripMenuItem"));
+            Assert.False(Ui(() => window.Visible));
         }
     }
 }

@@ -57,6 +57,7 @@ namespace RS11SetupUtility
             // tbxADCNo
             // 
             this.tbxADCNo.Location = new System.Drawing.Point(77, 25);
+            this.tbxADCNo.MaxLength = 1;
             this.tbxADCNo.Name = "tbxADCNo";
             this.tbxADCNo.Size = new System.Drawing.Size(41, 20);
             this.tbxADCNo.TabIndex = 3;
