@@ -52,5 +52,18 @@ namespace RS11SetupUtility.Tests
             Ui(() => Click(main, "showDetailsToolStripMenuItem"));
             Assert.False(Ui(() => window.Visible));
         }
+
+        [Fact]
+        public void AnAddressAbove251ShowsTheCodesMessageAndIsSetTo251()
+        {
+            Ui(() => Click(Form1.globalRef, "addressOptionUpdateToolStripMenuItem"));
+            AddressingOptions window = AddressingOptions.globalRef;
+            TextBox address = Ui(() => Get<TextBox>(window, "tbxADDRValue"));
+            Ui(() => Get<CheckBox>(window, "cbxAddress").Checked = true);
+            var seen = Answering(() => { address.Focus(); address.Text = "300"; Get<Button>(window, "btnCancel").Focus(); }, "OK");
+            Assert.Equal(new[] { "Invalid Address Input: Address Value cannot be greater than 251. " }, seen);
+            Assert.Equal("251", Ui(() => address.Text));
+            Ui(() => window.Hide());
+        }
     }
 }
