@@ -65,5 +65,105 @@ namespace RS11SetupUtility.Tests
             Assert.Equal("251", Ui(() => address.Text));
             Ui(() => window.Hide());
         }
+
+        static void Query()
+        {
+            Ui(() => Form1.globalRef.btnQuery.PerformClick());
+        }
+
+        [Fact]
+        public void SerializeSetsTheSerialNumberTheStatusBarShowsAfterTheNextDeviceSearch()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "serializeUnitsToolStripMenuItem"));
+                SerialNo window = SerialNo.globalRef;
+                Ui(() => { Get<TextBox>(window, "tbxSerNo").Focus(); Get<TextBox>(window, "tbxSerNo").Text = "5678"; Get<Button>(window, "btnSerNo").Focus(); Click(window, "btnSerNo"); });
+                Assert.True(Wait(() => device.Log.Contains("> @#5678"), 5000));
+                Assert.True(Ui(() => Form1.globalRef.Enabled));
+                // The status bar takes the serial number from the device search that follows a connect.
+                DeviceStandIn.ClickConnect();
+                Assert.True(Wait(() => !SerialRoutine.globalRef.comPort.IsOpen, 15000));
+                DeviceStandIn.ClickConnect();
+                Assert.True(Wait(() => DeviceStandIn.Status == "Connected to RS11 (Ser#5678)", 20000));
+            }
+        }
+
+        [Fact]
+        public void ADCCorrectionSendsTheSignedNumber()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "aDCCorrectionToolStripMenuItem"));
+                ADCCorrection window = ADCCorrection.globalRef;
+                Ui(() => { Get<RadioButton>(window, "rbnMinus").Checked = true; Get<TextBox>(window, "tbxADCNo").Text = "3"; Click(window, "btnSend"); });
+                Assert.False(Ui(() => window.Visible));
+                Query();
+                Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("ADC -3"), 5000));
+            }
+        }
+
+        [Fact]
+        public void AddressOptionsSendTheTickedValuesAndTheReset()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "addressOptionUpdateToolStripMenuItem"));
+                AddressingOptions window = AddressingOptions.globalRef;
+                Ui(() =>
+                {
+                    Get<CheckBox>(window, "cbxAddress").Checked = true;
+                    Get<TextBox>(window, "tbxADDRValue").Text = "042";
+                    Get<CheckBox>(window, "cbxSystem").Checked = true;
+                    Get<TextBox>(window, "tbxSystemInst").Text = "03";
+                });
+                Assert.StartsWith("Confirm \"Reset\" device!", Answering(() => Click(window, "btnOK"), "Yes")[0]);
+                Assert.True(Wait(() => device.Log.Contains("> @|042\n> @_03\n> @>"), 5000));
+                Ui(() => window.Hide());
+                Query();
+                Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("Addr 042 Dev 000 Sys 03"), 5000));
+            }
+        }
+
+        [Fact]
+        public void MasterClearWritesTheDefaultRecordOfEveryAnalogAndOffersTheReset()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "masterClearEEPROMToolStripMenuItem"));
+                Assert.StartsWith("Confirm \"Reset\" device!", Answering(() => Click(EEPROMClear.globalRef, "btnYes"), "Yes")[0]);
+                for (int n = 1; n <= 6; n++)
+                    Assert.Contains(string.Format("> @m{0}stn:0;0;0;10;10;0>", n), device.Log);
+                Assert.True(Wait(() => device.Log.TrimEnd().EndsWith("> @>"), 5000));
+            }
+        }
+
+        [Fact]
+        public void TestingViewerShowsTheLatestSentenceOfTheStream()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "testingViewerUtilityToolStripMenuItem"));
+                RS11TestingViewer window = Form1.globalRef.rs11Test;
+                string first = Rows(window, "lvwSentences")[0][1];
+                Assert.True(Wait(() => { string row = Rows(window, "lvwSentences")[0][1]; return row != first && DeviceStandIn.Terminal.Contains(row); }, 5000));
+                Ui(() => window.Close());
+                Assert.False(Ui(() => window.Visible));
+            }
+        }
+
+        [Fact]
+        public void HoldingCheckerShowsTheDialValuesOfTheStream()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() => Click(Form1.globalRef, "displayHoldingCheckerToolStripMenuItem"));
+                RS11DataHoldingViewer window = Form1.globalRef.rs11Data;
+                string first = Rows(window, "lvwHolding")[0][1];
+                Assert.True(Wait(() => { string a1 = Rows(window, "lvwHolding")[0][1]; return a1 != first && a1 == AnalogSettings.dialHoldingLookup[0]; }, 5000));
+                Ui(() => window.Close());
+                Assert.False(Ui(() => window.Visible));
+            }
+        }
     }
 }
