@@ -1940,7 +1940,8 @@ namespace RS11SetupUtility
                 analogNo = Byte.Parse(MiscellaneousCommandRoutines.GetAnalogNoFromHiddenLabel(lblAnalogName.Text));  // Grab the analogNo from the hidden label
                 analogName = MiscellaneousCommandRoutines.GetAnalogNameFromHiddenLabel(lblAnalogName.Text);
 
-                cbxField.SelectedIndex = 15;
+                // The off entry is the last item: 15 on EEPROM firmware, 14 otherwise (as in SetAnalogOff).
+                cbxField.SelectedIndex = GlobalClass.eepromSupportedFirmware.Contains(GlobalClass.FirmwareVersion) ? 15 : 14;
                 CommandSendingRoutines.globalRef.SendSentenceSetCommand(analogNo, portStbd, fieldIndex);
                 Thread.Sleep(50);
             }
@@ -2698,7 +2699,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" }; 
+                            fuelValue = new string[] { "00", "00", "00" }; 
                             CommandSendingRoutines.globalRef.SendFuelCapacityCommand("Port", fuelValue);
                         }
                     }
@@ -2710,7 +2711,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" };
+                            fuelValue = new string[] { "00", "00", "00" };
                             CommandSendingRoutines.globalRef.SendFuelCapacityCommand("Stbd", fuelValue);
                         }
                     }
@@ -2726,7 +2727,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" };
+                            fuelValue = new string[] { "00", "00", "00" };
                             CommandSendingRoutines.globalRef.SendWaterCapacityCommand("Port", fuelValue);
                         }
                     }
@@ -2738,7 +2739,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" };
+                            fuelValue = new string[] { "00", "00", "00" };
                             CommandSendingRoutines.globalRef.SendWaterCapacityCommand("Stbd", fuelValue);
                         }
                     }
@@ -2754,7 +2755,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" };
+                            fuelValue = new string[] { "00", "00", "00" };
                             CommandSendingRoutines.globalRef.SendOilCapacityCommand("Port", fuelValue);
                         }
                     }
@@ -2766,7 +2767,7 @@ namespace RS11SetupUtility
                         }
                         else
                         {
-                            fuelValue = new string[] { "0", "0", "0" };
+                            fuelValue = new string[] { "00", "00", "00" };
                             CommandSendingRoutines.globalRef.SendOilCapacityCommand("Stbd", fuelValue);
                         }
                     }

@@ -1259,7 +1259,7 @@ namespace RS11SetupUtility
             {
                 progress = new progressBar();
 
-                if (currentDPI == 96)
+                if (GlobalClass.CurrentDPI == 96)
                 {
                     progress.Size = new Size(290, 92);
                     progress.progressBar1.Size = new Size(260, 23);
