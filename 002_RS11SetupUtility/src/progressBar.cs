@@ -55,19 +55,18 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// UpdateAllRoutine sleeps on the UI thread, so the window is repainted here. Each step moves
-        /// the bar on without reaching the end; the Maximum set by UpdateAllRoutine finishes the update.
+        /// UpdateAllRoutine runs on the UI thread, so the window is painted here (the main window is
+        /// disabled meanwhile). Each step moves the bar on without reaching the end; the Maximum set
+        /// by UpdateAllRoutine finishes the update.
         /// </summary>
         public void UpdateStatusBar()
         {
             if (progressBar1.Value < progressBar1.Maximum)
             {
                 progressBar1.Value = Math.Min(progressBar1.Value + 30, progressBar1.Maximum - 1);
-                Refresh();
+                Application.DoEvents();
                 return;
             }
-
-            Refresh();
 
             // UpdateAllRoutine disabled the main window, set UpdateAll and stopped the stream.
             GlobalClass.UpdateAll = false;
