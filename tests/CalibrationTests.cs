@@ -198,6 +198,48 @@ namespace RS11SetupUtility.Tests
             }
         }
 
+        /// <summary>
+        /// Firmware 3.30 (supported, no flow, no EEPROM): its field list ends with the off entry at
+        /// 14, and a level field without capacity sends three zero bytes.
+        /// </summary>
+        [Fact]
+        public void OlderFirmwareSendsTheOffFieldAndAZeroCapacity()
+        {
+            AnalogDataEntry a3 = F.analogs[2];
+            using (var device = DeviceStandIn.Connect())
+            {
+                try
+                {
+                    GlobalClass.FirmwareVersion = "3.30";
+                    Ui(() =>
+                    {
+                        a3.SetupAnalogColumn(2);
+                        a3.cbxField.SelectedIndex = 14;
+                    });
+                    Answering(() => a3.btnUpdate.PerformClick(), "Yes");
+                    Assert.True(Wait(() => Regex.IsMatch(device.Log, @"> @D3.F"), 3000), device.Log);
+
+                    Ui(() =>
+                    {
+                        a3.cbxField.SelectedIndex = 6;
+                        Get<ComboBox>(a3, "cbxUnits").SelectedIndex = 0;
+                    });
+                    Answering(() => a3.btnUpdate.PerformClick(), "Yes");
+                    Assert.True(Wait(() => Regex.IsMatch(device.Log, @"@\^.(\\x00){3}"), 3000), device.Log);
+                }
+                finally
+                {
+                    GlobalClass.FirmwareVersion = "3.50";
+                    Ui(() =>
+                    {
+                        a3.cbxField.SelectedIndex = 14;
+                        a3.SetupAnalogColumn(2);
+                        a3.cbxField.SelectedIndex = 15;
+                    });
+                }
+            }
+        }
+
         [Fact]
         public void UpdateAllSendsEverythingAndGivesTheWindowBack()
         {
