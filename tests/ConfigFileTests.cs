@@ -50,5 +50,35 @@ namespace RS11SetupUtility.Tests
             Assert.StartsWith("Error Loading Config File!", Load("notes.cfg", "Yes", "OK")[1]);
             File.Delete(Path.Combine(Files, "notes.cfg"));
         }
+
+        /// <summary>
+        /// From RS11 fills the window from the device's EEPROM records and query reply; a second
+        /// load reads the device's new records, not the first dump again.
+        /// </summary>
+        [Fact]
+        public void LoadFromRS11FillsTheWindowFromTheDevice()
+        {
+            using (var device = DeviceStandIn.Connect())
+            {
+                Command("PPRCommand", "Stbd", "120");
+                Command("PPLCommand", "Stbd", "0250");
+                foreach (string volt in new[] { "1.5", "2.5" })
+                {
+                    Command("WriteToEEPROMCommand", "0;" + volt + ";20;4.5;80;00>", "2");
+                    Assert.True(Wait(() => device.Log.Contains("stn:0;" + volt), 5000));
+                    Ui(() => Click(Form1.globalRef, "loadFileToolStripMenuItem"));
+                    Ui(() =>
+                    {
+                        Get<RadioButton>(LoadConfigData.globalRef, "rbnLoadFromEEPROM").Checked = true;
+                        Click(LoadConfigData.globalRef, "btnLoad");
+                    });
+                    Assert.True(Wait(() => AnalogSettings.configs[1]["Volt1"] == volt && device.Log.TrimEnd().EndsWith("> @>"), 10000));
+                    Assert.Equal("120", Ui(() => Get<TextBox>(Form1.globalRef, "tbxPPR2").Text));
+                    // Flow on the second input only: the first input shows that input's value.
+                    Assert.Equal("0250", Ui(() => Get<TextBox>(Form1.globalRef, "tbxPPR1").Text));
+                }
+            }
+            Load("RS11Default.cfg", "Yes");
+        }
     }
 }

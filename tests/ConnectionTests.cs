@@ -28,10 +28,7 @@ namespace RS11SetupUtility.Tests
         {
             using (var device = DeviceStandIn.Connect())
             {
-                // CommandSendingRoutines is internal: its PPRCommand is reached by reflection.
-                var commands = typeof(Form1).Assembly.GetType("RS11SetupUtility.CommandSendingRoutines");
-                object sender = commands.GetField("globalRef").GetValue(null);
-                Ui(() => commands.GetMethod("PPRCommand").Invoke(sender, new object[] { "Stbd", "120" }));
+                Command("PPRCommand", "Stbd", "120");
                 Assert.True(Wait(() => device.Log.Contains("> @S120"), 5000));
                 Ui(() => Click(Form1.globalRef, "btnQuery"));
                 Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("[ppr 060/120]"), 5000));

@@ -80,6 +80,14 @@ namespace RS11SetupUtility.Tests
                 ((Button)item).PerformClick();
         }
 
+        /// <summary>Sends through the program's CommandSendingRoutines (internal, so by name) on the UI thread.</summary>
+        public static void Command(string method, params object[] args)
+        {
+            Type commands = typeof(Form1).Assembly.GetType("RS11SetupUtility.CommandSendingRoutines");
+            object sender = commands.GetField("globalRef").GetValue(null);
+            Ui(() => commands.GetMethod(method).Invoke(sender, args));
+        }
+
         /// <summary>
         /// Runs the action on the UI thread and answers the message boxes it shows, in order,
         /// with the buttons named (e.g. "Yes", "OK"); returns each box's caption and text.
