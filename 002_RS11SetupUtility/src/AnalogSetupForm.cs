@@ -17,8 +17,6 @@ namespace RS11SetupUtility
 
         private Form1 _ANALOGSet;
 
-        // The colour boxes list Green, Yellow and Red, in this order.
-        private static readonly Color[] dialColors = { Color.LawnGreen, Color.Yellow, Color.Red };
 
         public AnalogSetupForm()
         {
@@ -47,19 +45,11 @@ namespace RS11SetupUtility
             nudD_Xover1.Value = Decimal.Parse(s["LowToMid"], CultureInfo.InvariantCulture);
             nudD_Xover2.Value = Decimal.Parse(s["MidToHigh"], CultureInfo.InvariantCulture);
             nudDialmax.Value = Decimal.Parse(s["Maximum"], CultureInfo.InvariantCulture);
-            cbxD_LowColor.SelectedIndex = GetColorIndex(s["LowColor"]);
-            cbxD_MidColor.SelectedIndex = GetColorIndex(s["MidColor"]);
-            cbxD_HighColor.SelectedIndex = GetColorIndex(s["HighColor"]);
+            // The colour boxes list Green, Yellow and Red, as RPMSetup's do; another colour shows as Green.
+            cbxD_LowColor.SelectedIndex = RPMSetup.GetColorIndex(ColorTranslator.FromHtml(s["LowColor"]));
+            cbxD_MidColor.SelectedIndex = RPMSetup.GetColorIndex(ColorTranslator.FromHtml(s["MidColor"]));
+            cbxD_HighColor.SelectedIndex = RPMSetup.GetColorIndex(ColorTranslator.FromHtml(s["HighColor"]));
             btnApply.Enabled = false;
-        }
-
-        /// <summary>
-        /// A colour outside the three offered shows as Green.
-        /// </summary>
-        private int GetColorIndex(string hex)
-        {
-            int argb = ColorTranslator.FromHtml(hex).ToArgb();
-            return Math.Max(0, Array.FindIndex(dialColors, c => c.ToArgb() == argb));
         }
 
         private void Setting_Changed(object sender, EventArgs e)
@@ -94,9 +84,9 @@ namespace RS11SetupUtility
             s["LowToMid"] = nudD_Xover1.Value.ToString(CultureInfo.InvariantCulture);
             s["MidToHigh"] = nudD_Xover2.Value.ToString(CultureInfo.InvariantCulture);
             s["Maximum"] = nudDialmax.Value.ToString(CultureInfo.InvariantCulture);
-            s["LowColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_LowColor.SelectedIndex]);
-            s["MidColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_MidColor.SelectedIndex]);
-            s["HighColor"] = RPMSetup.ColorToHexString(dialColors[cbxD_HighColor.SelectedIndex]);
+            s["LowColor"] = RPMSetup.ColorToHexString(RPMSetup.GetColorFromIndex(cbxD_LowColor.SelectedIndex));
+            s["MidColor"] = RPMSetup.ColorToHexString(RPMSetup.GetColorFromIndex(cbxD_MidColor.SelectedIndex));
+            s["HighColor"] = RPMSetup.ColorToHexString(RPMSetup.GetColorFromIndex(cbxD_HighColor.SelectedIndex));
             RS11SettingsFileClass.SaveDials(AnalogNumber);
             Form1.globalRef.DialSetup(AnalogNumber);
             btnApply.Enabled = false;

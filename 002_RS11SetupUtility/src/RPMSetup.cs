@@ -312,7 +312,7 @@ namespace RS11SetupUtility
         /// Compares the ARGB bytes instead of Color.Equals. Color.Equals also compares the name and
         /// known-colour state, so a colour parsed from hex would never equal Color.LawnGreen.
         /// </summary>
-        bool IsSameColor(Color first, Color second)
+        internal static bool IsSameColor(Color first, Color second)
         {
             if (first.A.Equals(second.A))
                 if (first.R.Equals(second.R))
@@ -321,7 +321,7 @@ namespace RS11SetupUtility
                             return true;
             return false;
         }
-        int GetColorIndex(Color search)
+        internal static int GetColorIndex(Color search)
         {
             if (IsSameColor(search, Color.LawnGreen))
                 return 0;
@@ -332,7 +332,7 @@ namespace RS11SetupUtility
             return 0;
         }
         
-          Color GetColorFromIndex(int IndexNo)
+          internal static Color GetColorFromIndex(int IndexNo)
         {
             switch (IndexNo)
             {
