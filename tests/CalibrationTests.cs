@@ -34,14 +34,6 @@ namespace RS11SetupUtility.Tests
             Raise(owner, box, "Leave");
         }
 
-        /// <summary>Clicks Query and returns the device's reply.</summary>
-        static string Query()
-        {
-            Ui(() => F.btnQuery.PerformClick());
-            Assert.True(Wait(() => !GlobalClass.QuerySent && GlobalClass.Query.ToString().Contains("Oil"), 5000));
-            return GlobalClass.Query.ToString();
-        }
-
         [Fact]
         public void PulseInputsSendPprAndFlow()
         {
@@ -59,7 +51,7 @@ namespace RS11SetupUtility.Tests
                     TypeInto(F, "tbxPPR2", "250");
                 });
                 Answering(() => Click(F, "btnPPR_stbd"), "Yes");
-                Assert.Contains("[ppr 120/000] [ppl 0066/0000]", Query());
+                Assert.Contains("[ppr 120/000] [ppl 0066/0000]", DeviceStandIn.Query());
 
                 Ui(() =>
                 {
@@ -96,7 +88,7 @@ namespace RS11SetupUtility.Tests
                 Answering(() => Click(F, "btnEngHr_port"), "Yes");
                 Assert.True(Wait(() => RPMSettings.engHrsHolding["Port"].StartsWith("1234."), 5000));
 
-                string reply = Query();
+                string reply = DeviceStandIn.Query();
                 Assert.Contains("Inst 004/003", reply);
                 Assert.Matches(@"A1: .*\(Off\)", reply);
                 Assert.Matches(@"A2: .*\(On\)", reply);
@@ -144,11 +136,11 @@ namespace RS11SetupUtility.Tests
 
                 Answering(() => a3.btnUpdate.PerformClick(), "Yes");
                 int y = int.Parse(mult);
-                Assert.Contains(string.Format("[D3S1 X{0} Y{1}{2:000}", OffsetSent(GlobalClass.calcs[2]["Offset(X)"]), y < 0 ? "-" : "+", Math.Abs(y)), Query());
+                Assert.Contains(string.Format("[D3S1 X{0} Y{1}{2:000}", OffsetSent(GlobalClass.calcs[2]["Offset(X)"]), y < 0 ? "-" : "+", Math.Abs(y)), DeviceStandIn.Query());
 
                 Ui(() => a3.cbxField.SelectedIndex = 15);
                 Answering(() => a3.btnUpdate.PerformClick(), "Yes");
-                Assert.Contains("[D3SF", Query());
+                Assert.Contains("[D3SF", DeviceStandIn.Query());
             }
         }
 
@@ -164,7 +156,7 @@ namespace RS11SetupUtility.Tests
             using (var device = DeviceStandIn.Connect())
             {
                 Ui(() => Raise(F.analogs[0], "lblAnalog", "DoubleClick"));
-                Assert.Matches(@"A1: .* O\+ ", Query());
+                Assert.Matches(@"A1: .* O\+ ", DeviceStandIn.Query());
                 Ui(() => Raise(F.analogs[0], "lblAnalog", "DoubleClick"));
                 Assert.True(Wait(() => device.Log.Contains("> @O1-"), 3000));
             }
@@ -192,7 +184,7 @@ namespace RS11SetupUtility.Tests
                 Assert.True(GlobalClass.FuelCapUpdate_port);
 
                 Answering(() => a1.btnUpdate.PerformClick(), "Yes");
-                Assert.Contains("Fuel  [ltr 0120/----]", Query());
+                Assert.Contains("Fuel  [ltr 0120/----]", DeviceStandIn.Query());
 
                 Ui(() => a1.cbxField.SelectedIndex = 15);
             }

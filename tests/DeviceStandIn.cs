@@ -48,6 +48,15 @@ namespace RS11SetupUtility.Tests
             get { return ProgramFixture.Ui(() => ProgramFixture.Get<TextBox>(TermWindowControl.globalRef, "tbxTerminal").Text); }
         }
 
+        /// <summary>Clicks Query and returns the device's whole reply, once the query timer ended it.</summary>
+        public static string Query()
+        {
+            ProgramFixture.Ui(() => Form1.globalRef.btnQuery.PerformClick());
+            if (!ProgramFixture.Wait(() => !GlobalClass.QuerySent && GlobalClass.Query.ToString().Contains("Oil"), 5000))
+                throw new Exception("No query reply: " + GlobalClass.Query);
+            return GlobalClass.Query.ToString();
+        }
+
         /// <summary>Connects the program to a fresh stand-in and waits until the device search is over.</summary>
         public static DeviceStandIn Connect(string serial = "1234")
         {

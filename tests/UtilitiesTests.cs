@@ -66,11 +66,6 @@ namespace RS11SetupUtility.Tests
             Ui(() => window.Hide());
         }
 
-        static void Query()
-        {
-            Ui(() => Form1.globalRef.btnQuery.PerformClick());
-        }
-
         [Fact]
         public void SerializeSetsTheSerialNumberTheStatusBarShowsAfterTheNextDeviceSearch()
         {
@@ -98,8 +93,7 @@ namespace RS11SetupUtility.Tests
                 ADCCorrection window = ADCCorrection.globalRef;
                 Ui(() => { Get<RadioButton>(window, "rbnMinus").Checked = true; Get<TextBox>(window, "tbxADCNo").Text = "3"; Click(window, "btnSend"); });
                 Assert.False(Ui(() => window.Visible));
-                Query();
-                Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("ADC -3"), 5000));
+                Assert.Contains("ADC -3", DeviceStandIn.Query());
             }
         }
 
@@ -120,8 +114,7 @@ namespace RS11SetupUtility.Tests
                 Assert.StartsWith("Confirm \"Reset\" device!", Answering(() => Click(window, "btnOK"), "Yes")[0]);
                 Assert.True(Wait(() => device.Log.Contains("> @|042\n> @_03\n> @>"), 5000));
                 Ui(() => window.Hide());
-                Query();
-                Assert.True(Wait(() => DeviceStandIn.Terminal.Contains("Addr 042 Dev 000 Sys 03"), 5000));
+                Assert.Contains("Addr 042 Dev 000 Sys 03", DeviceStandIn.Query());
             }
         }
 
