@@ -183,6 +183,25 @@ namespace RS11SetupUtility.Tests
         }
 
         [Fact]
+        public void TachSetupRefusesCrossoversOutOfOrderAndKeepsTheStoredSettings()
+        {
+            string saved = File.ReadAllText(ViewerFile);
+            string maxValue = RPMSettings.tachs[0]["MaxValue"];
+            Ui(() =>
+            {
+                ClickOnItsTab(Main.btnSetup_port);
+                Get<NumericUpDown>(Main.rpmSet, "nudD_Xover1").Value = 60;
+                Get<NumericUpDown>(Main.rpmSet, "nudD_Xover2").Value = 50;
+            });
+            RPMSetup form = Main.rpmSet;
+            Assert.StartsWith("Invalid Input", Answering(() => Get<Button>(form, "btnOK").PerformClick(), "OK")[0]);
+            Assert.True(Ui(() => form.Visible && !Main.btnSetup_port.Enabled));
+            Assert.Equal(maxValue, RPMSettings.tachs[0]["MaxValue"]);
+            Assert.Equal(saved, File.ReadAllText(ViewerFile));
+            Ui(() => Get<Button>(form, "btnCancel").PerformClick());
+        }
+
+        [Fact]
         public void PortTachSetToFuelFlowShowsPNOLFInLitresThenGallons()
         {
             string saved = File.ReadAllText(ViewerFile);

@@ -243,13 +243,15 @@ namespace RS11SetupUtility
         public int TachNO { get { return _tachNo; } set { _tachNo = value; } }
 
         /// <summary>
-        /// Apply runs only when there are pending edits. If its crossover check fails, the fields
-        /// keep their last applied values, and those are the values saved here.
+        /// Apply runs only when there are pending edits. If its crossover check fails, Apply stays
+        /// enabled and OK returns: the form stays open and the stored settings are left untouched.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             if(btnApply.Enabled)
                 btnApply_Click(this, new EventArgs());
+            if (btnApply.Enabled)
+                return;
             // The settings are written to RPMSettings and the file before the main form's refresh
             // calls run.
             SaveRPMSettings();
