@@ -56,7 +56,7 @@ namespace RS11SetupUtility.Tests
         }
 
         [Fact]
-        public void EmailWithCommentAndConfigFileReachesTheSupportServerWithTheConsoleText()
+        public void EmailWithCommentConfigFileAndScreenshotReachesTheSupportServerWithTheConsoleText()
         {
             var output = new StringBuilder();
             var server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
@@ -72,6 +72,11 @@ namespace RS11SetupUtility.Tests
                     catch (SocketException) { return false; }
                 }, 10000), "mail server did not start");
                 Ui(() => extConsole.globalRef.Info("dial A3 reads high", "Help menu test"));
+                Ui(() =>
+                {
+                    Click(Form1.globalRef, "troubleshootingConsoleToolStripMenuItem");
+                    Click(extConsole.globalRef, "btnGetShot");
+                });
 
                 Assert.Equal(": Email Sent Successfully!!",
                     SendEmail("tech@example.org", "Please check A3", Path.Combine(Files, "RS11Default.cfg")));
@@ -81,6 +86,7 @@ namespace RS11SetupUtility.Tests
                 Assert.Contains("User's Comment: Please check A3", mail);
                 Assert.Contains("info,Help menu test,dial A3 reads high", mail);
                 Assert.Contains("filename=RS11Default.cfg", mail);
+                Assert.Matches(@"filename=\d\d_\d\d_\d\d\.jpg", mail);
             }
             finally
             {

@@ -482,7 +482,7 @@ namespace RS11SetupUtility
 
                     // The file is written before the overwrite question, so declining still leaves
                     // the new capture on disk.
-                    bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    using (var stream = System.IO.File.Create(path)) bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                     if (String.IsNullOrEmpty(lblScreenshot.Text.ToString()))
                     {
