@@ -39,7 +39,7 @@ namespace RS11SetupUtility
             this.rbnPlus.Location = new System.Drawing.Point(10, 27);
             this.rbnPlus.Name = "rbnPlus";
             this.rbnPlus.Size = new System.Drawing.Size(31, 17);
-            this.rbnPlus.TabIndex = 1;
+            this.rbnPlus.TabIndex = 2;
             this.rbnPlus.TabStop = true;
             this.rbnPlus.Text = "+";
             this.rbnPlus.UseVisualStyleBackColor = true;
@@ -50,7 +50,7 @@ namespace RS11SetupUtility
             this.rbnMinus.Location = new System.Drawing.Point(40, 27);
             this.rbnMinus.Name = "rbnMinus";
             this.rbnMinus.Size = new System.Drawing.Size(28, 17);
-            this.rbnMinus.TabIndex = 2;
+            this.rbnMinus.TabIndex = 3;
             this.rbnMinus.Text = "-";
             this.rbnMinus.UseVisualStyleBackColor = true;
             // 
@@ -60,7 +60,7 @@ namespace RS11SetupUtility
             this.tbxADCNo.MaxLength = 1;
             this.tbxADCNo.Name = "tbxADCNo";
             this.tbxADCNo.Size = new System.Drawing.Size(41, 20);
-            this.tbxADCNo.TabIndex = 3;
+            this.tbxADCNo.TabIndex = 1;
             this.tbxADCNo.Text = "0";
             this.tbxADCNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.tbxADCNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbxADCNo_KeyPress);
