@@ -69,6 +69,37 @@ namespace RS11SetupUtility.Tests
             Assert.Contains("RPM PPR 1 cannot be greater than 500.", seen[0]);
             Assert.Equal("500", Ui(() => Get<TextBox>(F, "tbxPPR1").Text));
             Ui(() => TypeInto(F, "tbxPPR1", "000"));
+
+            // Send straight after typing: the message's 500 goes out, not the typed value.
+            using (var device = DeviceStandIn.Connect())
+            {
+                Ui(() =>
+                {
+                    Get<RadioButton>(F, "rbnStbdRPM").Checked = true;
+                    Get<TextBox>(F, "tbxPPR1").Text = "600";
+                    Get<TextBox>(F, "tbxPPR2").Text = "700";
+                });
+                Answering(() => Click(F, "btnPPR_port"), "OK", "No");
+                Answering(() => Click(F, "btnPPR_stbd"), "OK", "No");
+                Assert.Contains("[ppr 500/500]", DeviceStandIn.Query());
+                Ui(() => { TypeInto(F, "tbxPPR1", "000"); TypeInto(F, "tbxPPR2", "000"); });
+            }
+        }
+
+        [Fact]
+        public void EmptiedPulseAndInstanceBoxesAreTakenAsZeroOrKeepTheInstance()
+        {
+            Ui(() => TypeInto(F, "tbxPPR1", ""));
+            Assert.Equal("000", Ui(() => Get<TextBox>(F, "tbxPPR1").Text));
+
+            Ui(() =>
+            {
+                Get<ComboBox>(F, "cbxPortInst").SelectedIndex = 2;
+                Get<ComboBox>(F, "cbxPortInst").Text = "";
+                Get<ComboBox>(F, "cbxStbdInst").Text = "";
+            });
+            Assert.Equal((byte)4, GlobalClass.PortInst);
+            Ui(() => Get<ComboBox>(F, "cbxPortInst").SelectedIndex = 0);
         }
 
         [Fact]

@@ -24,6 +24,27 @@ namespace RS11SetupUtility.Tests
         }
 
         [Fact]
+        public void AQueryReplyCutShortGivesNoSerialNumber()
+        {
+            string status = DeviceStandIn.Status, firmware = GlobalClass.FirmwareVersion;
+            try
+            {
+                foreach (string reply in new[] { "RS11 v3", "RS11 v3.50 #12" })
+                {
+                    GlobalClass.Query.Clear().Append(reply);
+                    Ui(() => SerialRoutine.globalRef.setSerialNumber());
+                    Assert.Equal("Connected to RS11 (Ser#---)", DeviceStandIn.Status);
+                }
+            }
+            finally
+            {
+                GlobalClass.Query.Clear();
+                GlobalClass.FirmwareVersion = firmware;
+                Ui(() => { Form1.globalRef.UpdateAnalogsBasedOnFirmware(); Form1.globalRef.toolStripStatusLabel3.Text = status; });
+            }
+        }
+
+        [Fact]
         public void QueryShowsTheReplyWithWhatTheDeviceWasSent()
         {
             using (var device = DeviceStandIn.Connect())

@@ -269,5 +269,14 @@ namespace RS11SetupUtility.Tests
                 Ui(() => Main.RPMSetup(1));
             }
         }
+
+        [Fact]
+        public void SentencesCutShortBeforeTheirSideFieldAreDroppedAndTheTachKeepsItsValue()
+        {
+            float before = Main.rpmCtrl[0].Value;
+            Feed("$ERRPM,E,0");
+            Feed("$PNOLF0040");
+            Assert.Equal(before, Main.rpmCtrl[0].Value);
+        }
     }
 }

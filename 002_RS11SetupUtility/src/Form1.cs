@@ -1362,15 +1362,15 @@ namespace RS11SetupUtility
         /// <summary>
         /// Pads an RPM pulse count to three digits after checking it is at most 500. For example,
         /// "45" becomes "045". A four-character entry with a leading zero loses that character, so
-        /// "0250" becomes "250". Empty or non-digit text makes int.Parse throw. Above 500, a
-        /// warning is shown and "500" is returned.
+        /// "0250" becomes "250". Empty text counts as 0; non-digit text makes int.Parse throw.
+        /// Above 500, a warning is shown and the box and the return value are set to "500".
         /// </summary>
         public string CheckPPRFormat(TextBox txtbx, int pprNo)
         {
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = int.Parse(current);//gets the number
+            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
             if (current2 <= 500)
             {
                 if (current.Length > 3)
@@ -1385,6 +1385,7 @@ namespace RS11SetupUtility
             {
                 MessageBox.Show(string.Format("RPM PPR {0} cannot be greater than 500. ", pprNo.ToString()), "Invalid Input", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 format1 = "500";
+                txtbx.Text = format1;
             }
 
 
@@ -1392,16 +1393,16 @@ namespace RS11SetupUtility
 
         }
         /// <summary>
-        /// Pads a flow pulse count to four digits, so "150" becomes "0150". The int.Parse result is
-        /// not used, but the call still throws on empty or non-numeric text before any padding
-        /// happens.
+        /// Pads a flow pulse count to four digits, so "150" becomes "0150" and empty text "0000".
+        /// The int.Parse result is not used, but the call still throws on non-numeric text before
+        /// any padding happens.
         /// </summary>
         public string CheckPPLFormat(TextBox txtbx)
         {
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = int.Parse(current);//gets the number
+            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
 
             format1 = current.PadLeft(4, '0');
             txtbx.Text = format1;
@@ -1694,10 +1695,10 @@ namespace RS11SetupUtility
         private void cbxPortInst_TextChanged(object sender, EventArgs e)
         {
             string Instance = cbxPortInst.Text;
-            // byte.Parse throws when the text is empty or above 255, so anything typed into the
-            // box must stay a small number.
-            byte Inst = byte.Parse(Instance);
-            GlobalClass.PortInst = Inst;
+            // Text that is empty or above 255 is no byte and leaves the stored instance as it was.
+            byte Inst;
+            if (byte.TryParse(Instance, out Inst))
+                GlobalClass.PortInst = Inst;
 
         }
 
@@ -1752,8 +1753,9 @@ namespace RS11SetupUtility
         private void cbxStbdInst_TextChanged(object sender, EventArgs e)
         {
             string Instance = cbxStbdInst.Text;
-            byte Inst = byte.Parse(Instance);
-            GlobalClass.StbdInst = Inst;
+            byte Inst;
+            if (byte.TryParse(Instance, out Inst))
+                GlobalClass.StbdInst = Inst;
         }
 
         private void cbxStbdInst_KeyPress(object sender, KeyPressEventArgs e)
@@ -1902,10 +1904,8 @@ namespace RS11SetupUtility
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            string path = Directory.GetCurrentDirectory() + "\\help files";
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help files");
             string filePath = path + "\\RS11SetupUtilityHelp.chm";
-            // The help path is built from the current working directory, not the folder the
-            // program was started from.
             Help.ShowHelp(this, filePath);
         }
         /// <summary>

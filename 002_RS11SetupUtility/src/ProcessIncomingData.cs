@@ -67,10 +67,12 @@ namespace RS11SetupUtility
                          ProcessPNOLA(HexChar2);
                          break;
                      case "ERRPM":
+                         if (BrokeninBits.Length < 3) break; // side field 2 missing
                          UpdateERRPMDict(BrokeninBits);
                          ProcessERRPM(HexChar2);
                          break;
                      case "PNOLF":
+                         if (BrokeninBits.Length < 2) break; // side field 1 missing
                          UpdatePNOLFDict(BrokeninBits);
                          ProcessPNOLF(HexChar2);
                          break;

@@ -65,9 +65,9 @@ namespace RS11SetupUtility
 
             // locate the device
             Int32 serNoLocation = s1.IndexOf("RS11");
-            // At least ten characters must follow the start of "RS11", or the six-character
-            // Substring below throws.
-            if (serNoLocation >= 0)                  // if there
+            // At least ten characters must follow the start of "RS11" for the six-character
+            // Substring below; a shorter reply counts as no device.
+            if (serNoLocation >= 0 && s1.Length >= serNoLocation + 10)                  // if there
             {
                 // extract the six characters following the device name
                 string SerNoWEsp = s1.Substring(serNoLocation + 4, 6);
@@ -112,12 +112,12 @@ namespace RS11SetupUtility
 
 
                 // extract the serial number
-                if (endSerNo > 0)
+                if (endSerNo > 0 && s1.Length >= endSerNo + 5)
                 {
                     Console.WriteLine("Found Firmware Version: {0}", GlobalClass.FirmwareVersion);
 
-                    // Takes the four characters after the delimiter, so at least four must follow
-                    // it.
+                    // Takes the four characters after the delimiter, which the check above makes
+                    // sure are there.
                     string serNo = s1.Substring(endSerNo + 1, 4);
 
                     return serNo;
