@@ -73,6 +73,8 @@ namespace RS11SetupUtility
             {
                 SerialPort sp = (SerialPort)sender;
                 string hexChars = sp.ReadLine();
+                // Kept for RunEvent, which checks that the device answers.
+                StrBuf = hexChars;
 
                 // Blank lines are dropped before TimeoutChk is cleared, so they do not count as
                 // the device answering.
@@ -225,6 +227,7 @@ namespace RS11SetupUtility
                 GC.SuppressFinalize(comPort.BaseStream);
                 // Drops bytes that arrived before opening so the first line read is current.
                 comPort.DiscardInBuffer();
+                StrBuf = null;
                 GlobalClass.Connected = true;
                 // Reached only when Open succeeded; either catch skips starting the timers.
                 TermWindowControl.globalRef.deviceCheckTimer.Start();
@@ -414,9 +417,13 @@ namespace RS11SetupUtility
                 // ticks.
                 pollingTimer.Stop();
                 pollingTimer.Enabled = false;
-                // Reads from the same input as comPort_DataReceived, so a line taken here never
-                // reaches the terminal or the queue.
-                msg = comPort.ReadLine();
+                // Waits as long as ReadLine would for comPort_DataReceived to read a line, so
+                // every line still reaches the terminal or the queue.
+                for (int waited = 0; StrBuf == null && waited < comPort.ReadTimeout; waited += 50)
+                    Thread.Sleep(50);
+                msg = StrBuf;
+                if (msg == null)
+                    throw new TimeoutException();
                 if(string.IsNullOrEmpty(msg))
                 {
                     Console.WriteLine("No Data found on COMport");
