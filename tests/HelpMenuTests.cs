@@ -55,6 +55,73 @@ namespace RS11SetupUtility.Tests
             }
         }
 
+        /// <summary>Checks Save to log and answers its save dialog with the file, or Cancel when file is null.</summary>
+        static void StartLog(string file)
+        {
+            var watcher = new System.Threading.Thread(() =>
+            {
+                Form dialog = null;
+                if (!Wait(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Save Console Log" && f.Visible)) != null, 10000))
+                    return;
+                dialog.Invoke((Action)(() =>
+                {
+                    var controls = dialog.Controls.Cast<Control>().ToList();
+                    for (int i = 0; i < controls.Count; i++)
+                        controls.AddRange(controls[i].Controls.Cast<Control>());
+                    if (file != null)
+                        controls.OfType<ComboBox>().First(c => c.Text == "ConsoleLog.txt").Text = file;
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == (file == null ? "Cancel" : "Save")).PerformClick();
+                }));
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
+            Ui(() => Get<CheckBox>(extConsole.globalRef, "cbxSaveConsole").Checked = true);
+            watcher.Join(10000);
+        }
+
+        static int Count(string text, string part)
+        {
+            return (text.Length - text.Replace(part, "").Length) / part.Length;
+        }
+
+        [Fact]
+        public void SaveToLogWritesEachConsoleLineOnceAndCancelKeepsNoLog()
+        {
+            var save = Ui(() => Get<CheckBox>(extConsole.globalRef, "cbxSaveConsole"));
+            string log = Path.Combine(Home, "ConsoleLog-test.txt");
+            try
+            {
+                StartLog(null);
+                Assert.False(Ui(() => save.Checked));
+
+                Ui(() => extConsole.globalRef.ClearConsole());
+                StartLog(log);
+                Assert.True(Ui(() => save.Checked));
+                Ui(() => extConsole.globalRef.Info("first entry", "Help menu test"));
+                // The save timer writes the console to the log every 5 s.
+                Assert.True(Wait(() => File.ReadAllText(log).Contains("first entry"), 10000), File.ReadAllText(log));
+                Assert.Equal(1, Count(ConsoleText, "first entry"));
+
+                // Past 100000 characters the console is emptied into the log.
+                Ui(() =>
+                {
+                    for (int i = 0; i < 800; i++)
+                        extConsole.globalRef.Info(string.Format("entry {0:000} {1}", i, new string('.', 80)), "Help menu test");
+                });
+                Assert.Contains("entry 000", File.ReadAllText(log));
+                Assert.True(Wait(() => File.ReadAllText(log).Contains("entry 799"), 10000));
+                string text = File.ReadAllText(log);
+                Assert.StartsWith("Log Start Time: ", text);
+                Assert.Equal(1, Count(text, "first entry"));
+                Assert.Equal(1, Count(text, "entry 000"));
+                Assert.Equal(1, Count(text, "entry 799"));
+            }
+            finally
+            {
+                Ui(() => save.Checked = false);
+            }
+        }
+
         [Fact]
         public void EmailWithCommentConfigFileAndScreenshotReachesTheSupportServerWithTheConsoleText()
         {

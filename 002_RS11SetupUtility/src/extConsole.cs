@@ -20,6 +20,8 @@ namespace RS11SetupUtility
         System.IO.TextWriter _writer;
         public string consoleSavePath;
         string loggedFile;
+        // How much of the console text the log file already holds.
+        int savedLength;
         int currentDPI;
         private string queryInfo;
 
@@ -59,6 +61,8 @@ namespace RS11SetupUtility
             if (cbxSaveConsole.CheckState == CheckState.Checked)
             {
                 SaveConsoleLogStart();
+                // A cancelled save dialog has unchecked the box again, and no log is kept.
+                if (!cbxSaveConsole.Checked) return;
                 timer1.Enabled = true;
                 timer1.Start();
             }
@@ -84,6 +88,7 @@ namespace RS11SetupUtility
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 consoleSavePath = saveFileDialog1.FileName;
+                savedLength = 0;
                 myStream = saveFileDialog1.OpenFile();
                 // Closing this writer also closes the dialog's stream. OpenFile has already
                 // created or truncated the file, and the header is then appended by path.
@@ -106,6 +111,10 @@ namespace RS11SetupUtility
                     myStream.Close();
                 }
             }
+            else
+            {
+                cbxSaveConsole.Checked = false;
+            }
         }
 
         //**********************************
@@ -121,15 +130,15 @@ namespace RS11SetupUtility
                 // Only the non-logging branch marshals through updateConsole.
                 if (cbxSaveConsole.CheckState == CheckState.Checked)
                 {
-                    // When the box holds 100000 characters or more, the text goes to the log file
-                    // without a line break and the box is emptied. Below that limit it stays in
-                    // the box.
+                    // When the box holds 100000 characters or more, what the log lacks of the box
+                    // goes to the log file with the text, and the box is emptied. Below that limit
+                    // the text stays in the box.
                     if(rtfConsole.Text.Length >= 100000)
                     {
                         //append text to log
                         System.IO.StreamWriter sw = new System.IO.StreamWriter(path, true, Encoding.ASCII);
                         sw.AutoFlush = false;
-                        sw.Write(text);
+                        sw.Write(rtfConsole.Text.Substring(savedLength) + text + "\n");
                         sw.Flush();
                         sw.Close();
 
@@ -165,9 +174,11 @@ namespace RS11SetupUtility
             // SAVE TEXT HERE
             timer1.Stop();
             rtfConsole.SelectAll();
-            string text = rtfConsole.SelectedText;
+            // Only what the box gained since the last save goes to the log.
+            string text = rtfConsole.Text.Substring(savedLength);
 
-            UpdateTextBox(text);
+            System.IO.File.AppendAllText(consoleSavePath, text, Encoding.ASCII);
+            savedLength += text.Length;
 
             timer1.Enabled = true;
             timer1.Start();
@@ -356,8 +367,9 @@ namespace RS11SetupUtility
         private void rtfConsole_TextChanged(object sender, EventArgs e)
         {
             // This fires on every change, including a clear, so the enabled state is only
-            // corrected by code that sets it afterwards.
+            // corrected by code that sets it afterwards. An emptied box has nothing in the log.
             btnClearConsole.Enabled = true;
+            if (rtfConsole.TextLength == 0) savedLength = 0;
         }
 
         //**********************************
