@@ -178,9 +178,10 @@ namespace RS11SetupUtility
         /// <param name="e"></param>
         private void CustDetailDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application exit and shutdown are let through; a user's close is turned into a hide.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             Hide();
             // Cancelling keeps the form and its labels alive for reuse through globalRef.
-            // CloseReason is not checked, so every close request is turned into a hide.
             e.Cancel = true;
         }
         

@@ -28,6 +28,7 @@ namespace RS11SetupUtility
         {
             tbxSerNo.Text = "0000";
             tbxSerNo.SelectAll();
+            setSerialNo = tbxSerNo.Text;
 
         }
 

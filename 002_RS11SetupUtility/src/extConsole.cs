@@ -204,8 +204,10 @@ namespace RS11SetupUtility
         //**********************************
         private void extConsole_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling means the form is never disposed. CloseConsole therefore only hides it
-            // too, and the same instance can be shown again.
+            // Cancelling a user's close means the form is never disposed. CloseConsole therefore
+            // only hides it too, and the same instance can be shown again. Application exit and
+            // shutdown are let through.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }
@@ -215,12 +217,13 @@ namespace RS11SetupUtility
         //**********************************
         private void btnSendEmail_Click(object sender, EventArgs e)
         {
+            SmtpClient smtpClient = new SmtpClient("mail.vendor.example");
+            MailMessage mailMessage = null;
             try
             {
-                SmtpClient smtpClient = new SmtpClient("mail.vendor.example");
                 // The sender is the address the user typed. An empty or malformed address throws
                 // here and lands in the catch below.
-                MailMessage mailMessage = new MailMessage(tbxEmailAddress.Text, "setup-support@vendor.example");
+                mailMessage = new MailMessage(tbxEmailAddress.Text, "setup-support@vendor.example");
 
                 mailMessage.Subject = tbxSubj.Text;
 
@@ -261,6 +264,12 @@ namespace RS11SetupUtility
             catch (Exception ex)
             {
                 MessageBox.Show("Cannot send message: " + ex.Message);
+            }
+            finally
+            {
+                // Closes the attached files, sent or not.
+                if (mailMessage != null) mailMessage.Dispose();
+                smtpClient.Dispose();
             }
         }
 
