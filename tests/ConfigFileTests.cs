@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static RS11SetupUtility.Tests.ProgramFixture;
@@ -49,6 +50,24 @@ namespace RS11SetupUtility.Tests
             File.WriteAllText(Path.Combine(Files, "notes.cfg"), "hello\r\n");
             Assert.StartsWith("Error Loading Config File!", Load("notes.cfg", "Yes", "OK")[1]);
             File.Delete(Path.Combine(Files, "notes.cfg"));
+        }
+
+        /// <summary>
+        /// The Load form prepared a second time still lists the files; a listed file that is gone
+        /// by the time Load is pressed is reported.
+        /// </summary>
+        [Fact]
+        public void LoadFormListsTheFilesAgainAndReportsAFileThatIsGone()
+        {
+            File.WriteAllText(Path.Combine(Files, "gone.cfg"), "[RS11 Version]\r\n");
+            Ui(() => Click(Form1.globalRef, "loadFileToolStripMenuItem"));
+            Ui(() => LoadConfigData.globalRef.SetMode());
+            ListBox files = Ui(() => Get<ListBox>(LoadConfigData.globalRef, "lbxFiles"));
+            Assert.Equal(GlobalClass.configFiles, Ui(() => files.Items.Cast<string>().ToList()));
+
+            File.Delete(Path.Combine(Files, "gone.cfg"));
+            Ui(() => files.SelectedItem = "gone.cfg");
+            Assert.StartsWith("Error Loading Config File!", Answering(() => Click(LoadConfigData.globalRef, "btnLoad"), "Yes", "OK")[1]);
         }
 
         /// <summary>

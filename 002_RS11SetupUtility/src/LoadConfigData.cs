@@ -189,6 +189,7 @@ namespace RS11SetupUtility
                         {
                             string msg = string.Format("Invalid file version or not a RS11 Config File.  Please make another selection.");
                             MessageBox.Show(msg, "Error Loading Config File!");
+                            return;
                         }
 
                         // LastIndexOf returns -1 when there is no backslash, so Remove(0, 0) keeps
@@ -202,8 +203,9 @@ namespace RS11SetupUtility
 
                     }
             }
-            catch (IOException)
+            catch (IOException ex)
             {
+                MessageBox.Show(ex.Message, "Error Loading Config File!");
             }
 
         }
@@ -431,6 +433,11 @@ namespace RS11SetupUtility
             const string textTerminator = "]";
             
             int start = text.IndexOf(ppr);
+            // No such section: empty, so the caller keeps its zero defaults.
+            if (start == -1)
+            {
+                return "";
+            }
             int stop = text.IndexOf(textTerminator, start);
 
             string pprText = text.Substring(start, (stop - start));
