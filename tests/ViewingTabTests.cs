@@ -110,7 +110,7 @@ namespace RS11SetupUtility.Tests
             var config = AnalogSettings.configs[0];
             try
             {
-                // The device query stores the field and names the dial from a timer thread.
+                // Stores the field and names the dial from the test's thread, not the UI thread.
                 config["FieldIndex"] = "1";
                 Main.SetAnalogDialText(0);
                 Assert.Equal("A1", Main.dialCtl[0].DialText1);

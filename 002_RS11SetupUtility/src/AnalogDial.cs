@@ -88,8 +88,8 @@ namespace RS11SetupUtility
 
         /// <summary>
         /// Names the dial after its channel and the field chosen in configs[n]. A FieldIndex that
-        /// is not a number ("---" from a device query) or not a field shows "---". The device
-        /// query calls this from a timer thread.
+        /// is not a number ("---" from a device query) or not a field shows "---". A call from
+        /// another thread runs on the dial's own.
         /// </summary>
         public void dialConfigDataSetup(int n)
         {

@@ -42,12 +42,17 @@ namespace RS11SetupUtility
             globalRef = this;
 
             pausingTimer.Elapsed += new ElapsedEventHandler(GetConfigDataFromQuery);
+            // Raised on this form's UI thread, since the handler fills the window's controls.
+            pausingTimer.SynchronizingObject = this;
             // Stays off until ParseEEPROMData starts it after sending the query.
             pausingTimer.Enabled = false;
         }
 
         void InitializeForm()
         {
+            // Unbound first: a bound list's items cannot be cleared, and binding the same list
+            // again would not refill them.
+            lbxFiles.DataSource = null;
             lbxFiles.Items.Clear();
             // Binds to the shared list directly, so the list shows whatever configFiles holds.
             lbxFiles.DataSource = GlobalClass.configFiles;
@@ -451,6 +456,11 @@ namespace RS11SetupUtility
             const string textTerminator = "]";
             
             int start = text.IndexOf(ppl);
+            // No such section: empty, so the caller keeps its zero defaults.
+            if (start == -1)
+            {
+                return "";
+            }
             int stop = text.IndexOf(textTerminator, start);
 
             string pplText = text.Substring(start, (stop - start));
