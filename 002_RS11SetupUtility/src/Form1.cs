@@ -2391,12 +2391,12 @@ namespace RS11SetupUtility
             foreach (string f in filePaths)
             {
                 string retString1 = System.IO.Path.GetFileName(f);
-                // Everything after the first dot is compared with "cfg", and the comparison is
-                // case-sensitive. "boat.cfg" matches, while "boat.old.cfg" (which gives "old.cfg")
-                // and "boat.CFG" do not. A name with no dot is compared whole.
-                int retString2 = retString1.IndexOf(@".");
+                // Everything after the last dot is compared with "cfg", in any letter case, so
+                // "boat.cfg", "boat.old.cfg" and "boat.CFG" match. A name with no dot is compared
+                // whole.
+                int retString2 = retString1.LastIndexOf(@".");
                 string retString3 = retString1.Remove(0, retString2 + 1);
-                if (retString3 == "cfg")
+                if (string.Equals(retString3, "cfg", StringComparison.OrdinalIgnoreCase))
                 {
                     GlobalClass.configFiles.Add(retString1);
                 }

@@ -32,8 +32,8 @@ namespace RS11SetupUtility
         // Set some default paths:
         public static readonly string baseFolder = Directory.GetCurrentDirectory();
         /// <summary>
-        /// Not readonly, but the three paths below are built from it once at type initialization.
-        /// Reassigning it later leaves those paths unchanged.
+        /// Not readonly, but two of the paths below are built from it once at type initialization.
+        /// Reassigning it later leaves those two unchanged.
         /// </summary>
         public static string commonFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         /// <summary>
@@ -42,11 +42,9 @@ namespace RS11SetupUtility
         /// </summary>
         public static readonly string SavedConfigPath = commonFolder + "\\myRS11Setup_files" + "\\";
         /// <summary>
-        /// Static readonly and computed once when the type initializes, so later ConfigFileName
-        /// assignments never change it. Static fields initialize in textual order, and
-        /// _configFilename is declared further down.
+        /// Built on each read, so it follows the current ConfigFileName.
         /// </summary>
-        public static readonly string SavedConfigFilename = commonFolder + "\\myRS11Setup_files" + "\\" + _configFilename;
+        public static string SavedConfigFilename { get { return commonFolder + "\\myRS11Setup_files" + "\\" + _configFilename; } }
         public static readonly string DefaultSettingsFilename = commonFolder + "\\myRS11Setup_files" + "\\viewerSettings\\RS11Viewer.cfg";
      
 
