@@ -42,12 +42,17 @@ namespace RS11SetupUtility
             globalRef = this;
 
             pausingTimer.Elapsed += new ElapsedEventHandler(GetConfigDataFromQuery);
+            // Raised on this form's UI thread, since the handler fills the window's controls.
+            pausingTimer.SynchronizingObject = this;
             // Stays off until ParseEEPROMData starts it after sending the query.
             pausingTimer.Enabled = false;
         }
 
         void InitializeForm()
         {
+            // Unbound first: a bound list's items cannot be cleared, and binding the same list
+            // again would not refill them.
+            lbxFiles.DataSource = null;
             lbxFiles.Items.Clear();
             // Binds to the shared list directly, so the list shows whatever configFiles holds.
             lbxFiles.DataSource = GlobalClass.configFiles;
@@ -189,6 +194,7 @@ namespace RS11SetupUtility
                         {
                             string msg = string.Format("Invalid file version or not a RS11 Config File.  Please make another selection.");
                             MessageBox.Show(msg, "Error Loading Config File!");
+                            return;
                         }
 
                         // LastIndexOf returns -1 when there is no backslash, so Remove(0, 0) keeps
@@ -202,8 +208,9 @@ namespace RS11SetupUtility
 
                     }
             }
-            catch (IOException)
+            catch (IOException ex)
             {
+                MessageBox.Show(ex.Message, "Error Loading Config File!");
             }
 
         }
@@ -431,6 +438,11 @@ namespace RS11SetupUtility
             const string textTerminator = "]";
             
             int start = text.IndexOf(ppr);
+            // No such section: empty, so the caller keeps its zero defaults.
+            if (start == -1)
+            {
+                return "";
+            }
             int stop = text.IndexOf(textTerminator, start);
 
             string pprText = text.Substring(start, (stop - start));
@@ -444,6 +456,11 @@ namespace RS11SetupUtility
             const string textTerminator = "]";
             
             int start = text.IndexOf(ppl);
+            // No such section: empty, so the caller keeps its zero defaults.
+            if (start == -1)
+            {
+                return "";
+            }
             int stop = text.IndexOf(textTerminator, start);
 
             string pplText = text.Substring(start, (stop - start));
