@@ -144,6 +144,63 @@ namespace RS11SetupUtility.Tests
             }
         }
 
+        /// <summary>Types a key into a box that holds the text, as the user does; true if the box refuses it.</summary>
+        static bool Refused(object owner, string box, string text, char key)
+        {
+            Get<TextBox>(owner, box).Text = text;
+            var e = new KeyPressEventArgs(key);
+            owner.GetType().GetMethod(box + "_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(owner, new object[] { Get<TextBox>(owner, box), e });
+            return e.Handled;
+        }
+
+        /// <summary>
+        /// A2 as Trim Tab (factor 1): 0 to 4 % over 0.5 to 4.5 V gives the multiplier 0.01, which
+        /// Calc scales by its control bits to 41 / 2^12 instead of rounding it to 0. A decimal comma
+        /// in a display value is the decimal point, and a second separator is refused wherever the
+        /// first sits.
+        /// </summary>
+        [Fact]
+        public void CalcOfASmallMultiplierAndDecimalSeparatorsInDisplayValues()
+        {
+            AnalogDataEntry a2 = F.analogs[1];
+            try
+            {
+                Ui(() =>
+                {
+                    a2.cbxField.SelectedIndex = 14;
+                    TypeInto(a2, "tbxVolt1", "0.5");
+                    TypeInto(a2, "tbxValue1", "0");
+                    TypeInto(a2, "tbxVolt2", "4.5");
+                    TypeInto(a2, "tbxValue2", "4");
+                    Raise(a2, "btnCalc", "Click");
+                });
+                Assert.Equal("41", GlobalClass.calcs[1]["Mult(Y)"]);
+                Assert.Equal("12", GlobalClass.calcs[1]["Control(Z)"]);
+
+                Ui(() =>
+                {
+                    TypeInto(a2, "tbxValue2", "2,5");
+                    Raise(a2, "btnCalc", "Click");
+                });
+                Assert.Equal(0.625, Ui(() => double.Parse(GlobalClass.calcs[1]["Slope"])), 3);
+
+                Assert.True(Ui(() => Refused(a2, "tbxValue1", ".5", '.') && Refused(a2, "tbxValue2", "1.5", '.')));
+                Assert.False(Ui(() => Refused(a2, "tbxValue1", "-1", ',')));
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    TypeInto(a2, "tbxVolt1", "0");
+                    TypeInto(a2, "tbxValue1", "0");
+                    TypeInto(a2, "tbxVolt2", "10");
+                    TypeInto(a2, "tbxValue2", "10");
+                    a2.cbxField.SelectedIndex = 15;
+                });
+            }
+        }
+
         static string OffsetSent(string offset)
         {
             int x = (int)Math.Round(double.Parse(offset, CultureInfo.InvariantCulture));

@@ -714,11 +714,11 @@ namespace RS11SetupUtility
             else
             {
 			
-				// A rounded value of 0 cannot be a divisor here, so the starting error is the
-				// plain difference, not a ratio.
+				// A rounded value of 0 cannot be a divisor here, so the starting error is taken
+				// relative to the multiplier, which is nonzero in this branch, as in the loop below.
 				if(multRnd == 0)
 				{
-					errorFind = multRnd - multiplier;
+					errorFind = (multRnd - multiplier) / multiplier;
 				}
 				else{
 					errorFind = (multRnd - multiplier) / multRnd;
