@@ -1194,14 +1194,18 @@ namespace RS11SetupUtility
                         txt.Text = "0.00";
                         break;
                     case ",":
-                        values = "0,00";
-                        txt.Text = "0,00";
+                        values = "0.00";
+                        txt.Text = "0.00";
                         break;
                 }
                 return values;
             }
             else
             {
+                // A decimal comma is stored and shown as '.', which CalcValues' invariant parse,
+                // the config file and the EEPROM record read as the decimal point.
+                values = values.Replace(',', '.');
+                txt.Text = values;
                 return values;
             }
         }// End of string CheckValueEntryFormat();
@@ -1349,12 +1353,12 @@ namespace RS11SetupUtility
                 _volts[1].Focus();
             }
 
-            if (e.KeyChar == '.' & (!(tbxValue1.Text.Length == 0)) & (tbxValue1.Text.IndexOf('.') > 1))  // Double decimal entry
+            if (e.KeyChar == '.' & (!(tbxValue1.Text.Length == 0)) & (tbxValue1.Text.IndexOfAny(new char[] { '.', ',' }) > -1))  // Double decimal entry
             {
                 isInvalid = true;
             }
 
-            if (e.KeyChar == ',' & (!(tbxValue1.Text.Length == 0)) & (tbxValue1.Text.IndexOf(',') > 1)) // Double comma entry
+            if (e.KeyChar == ',' & (!(tbxValue1.Text.Length == 0)) & (tbxValue1.Text.IndexOfAny(new char[] { '.', ',' }) > -1)) // Double comma entry
             {
                 isInvalid3 = true;
             }
@@ -1505,12 +1509,12 @@ namespace RS11SetupUtility
                 btnCalc.Focus();
             }
 
-            if (e.KeyChar == '.' & (!(tbxValue2.Text.Length == 0)) & (tbxValue2.Text.IndexOf('.') > 1))
+            if (e.KeyChar == '.' & (!(tbxValue2.Text.Length == 0)) & (tbxValue2.Text.IndexOfAny(new char[] { '.', ',' }) > -1))
             {
                 isInvalid = true;
             }
 
-            if (e.KeyChar == ',' & (!(tbxValue2.Text.Length == 0)) & (tbxValue2.Text.IndexOf(',') > 1))
+            if (e.KeyChar == ',' & (!(tbxValue2.Text.Length == 0)) & (tbxValue2.Text.IndexOfAny(new char[] { '.', ',' }) > -1))
             {
                 isInvalid3 = true;
             }
