@@ -810,7 +810,7 @@ namespace RS11SetupUtility
                         if (GlobalClass.eepromSupportedFirmware.Contains(GlobalClass.FirmwareVersion))
                         {
                             FieldUnitsSettings("TrimTab", 14);
-                            fieldSelected = "Rudder";
+                            fieldSelected = "Trim Tab";
                             rbnPort.Enabled = true;
                             rbnStbd.Enabled = true;
                             if (GlobalClass.alarmSupportedFirmware.Contains(GlobalClass.FirmwareVersion))

@@ -110,8 +110,9 @@ namespace RS11SetupUtility
         }      
         
         /// <summary>
-        /// Closing is cancelled and the form is only hidden, so the same instance can be shown
-        /// again. The matching setup button on the main form is re-enabled.
+        /// A close by the user is cancelled and the form is only hidden, so the same instance can
+        /// be shown again; any other close (exit, shutdown) goes ahead. The matching setup button
+        /// on the main form is re-enabled.
         /// </summary>
         private void RPMSetup_FormClosing(object sender, FormClosingEventArgs e)
 
@@ -121,7 +122,7 @@ namespace RS11SetupUtility
             else
                 Form1.globalRef.btnSetup_stbd.Enabled = true;
             this.Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         
