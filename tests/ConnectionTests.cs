@@ -89,7 +89,7 @@ namespace RS11SetupUtility.Tests
                 Ui(() => Click(Form1.globalRef, "btnStop"));
                 Assert.True(Wait(() => device.Log.TrimEnd().EndsWith("> @<"), 3000));
                 DeviceStandIn.ClickConnect();
-                Assert.True(Wait(() => DeviceStandIn.Status == "---", 15000));
+                Assert.True(Wait(() => DeviceStandIn.Status == "---" && !SerialRoutine.globalRef.comPort.IsOpen, 15000));
                 // The silent device answers only the query, whose first line names it.
                 DeviceStandIn.ClickConnect();
                 Assert.True(Wait(() => DeviceStandIn.Status == "Connected to RS11 (Ser#1234)", 15000), DeviceStandIn.Terminal);

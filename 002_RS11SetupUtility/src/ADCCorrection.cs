@@ -30,10 +30,12 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Hides instead of closing so the instance is reused.
+        /// A user's close (not exit or shutdown) hides instead of closing so the instance is
+        /// reused.
         /// </summary>
         private void ADCCorrection_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
 
             e.Cancel = true;

@@ -45,12 +45,13 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Closing only hides the dialog and cancels the close, so the same instance, and the one
-        /// globalRef points to, stays usable. It also re-enables the main form, which is expected
-        /// to be disabled while this dialog is open.
+        /// A user's close (not exit or shutdown) only hides the dialog and cancels the close, so
+        /// the same instance, and the one globalRef points to, stays usable. It also re-enables the
+        /// main form, which is expected to be disabled while this dialog is open.
         /// </summary>
         private void AddressingOptions_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             Form1.globalRef.Enabled = true;
             e.Cancel = true;

@@ -115,11 +115,12 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// OK, Cancel and the close box all end here: the dial's setup button is enabled again
-        /// and the form only hidden, as RPMSetup does.
+        /// OK, Cancel and the close box all end here (exit and shutdown go ahead): the dial's setup
+        /// button is enabled again and the form only hidden, as RPMSetup does.
         /// </summary>
         private void AnalogSetupForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             Form1.globalRef.EnableDisableDialPropertyButton(AnalogNumber, false);
             Hide();
             e.Cancel = true;

@@ -51,10 +51,11 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Hides instead of closing, as Cancel does.
+        /// A user's close (not exit or shutdown) hides instead of closing, as Cancel does.
         /// </summary>
         private void ComportSetup_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }

@@ -66,10 +66,12 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        ///  Hides instead of closing so the form can be reused.
+        /// A user's close (not exit or shutdown) hides instead of closing so the form can be
+        /// reused.
         /// </summary>
         private void DetailDisplay_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             Hide();
             e.Cancel = true;
         }

@@ -38,11 +38,12 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Closing only hides the window, so this instance, and globalRef, stay usable and the
-        /// window reopens with its last selection.
+        /// A user's close (not exit or shutdown) only hides the window, so this instance, and
+        /// globalRef, stay usable and the window reopens with its last selection.
         /// </summary>
         private void DictionaryViewer_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
 
             e.Cancel = true;

@@ -100,10 +100,11 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Hides instead of closing, as the other dialogs do.
+        /// A user's close (not exit or shutdown) hides instead of closing, as the other dialogs do.
         /// </summary>
         private void FuelCapSet_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             e.Cancel = true;
         }

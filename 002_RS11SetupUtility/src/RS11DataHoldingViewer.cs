@@ -61,10 +61,12 @@ namespace RS11SetupUtility
         }
 
         /// <summary>
-        /// Hides instead of closing and stops the refresh until the window is opened again.
+        /// A user's close (not exit or shutdown) hides instead of closing and stops the refresh
+        /// until the window is opened again.
         /// </summary>
         private void RS11DataHoldingViewer_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             timer1.Stop();
             this.Hide();
 

@@ -57,11 +57,12 @@ namespace RS11SetupUtility
 
 
         /// <summary>
-        /// Hides instead of closing so the instance is reused. The main window is re-enabled here,
-        /// as it is on Set and Cancel.
+        /// A user's close (not exit or shutdown) hides instead of closing so the instance is
+        /// reused. The main window is re-enabled here, as it is on Set and Cancel.
         /// </summary>
         private void SerialNo_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
 
             Form1.globalRef.Enabled = true;
