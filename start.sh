@@ -4,8 +4,8 @@
 # ("utility", "develop").
 set -e
 cd "$(dirname "$0")"
-dotnet build RS11SetupUtility.csproj -v q -nologo >/dev/null
-out=bin/Debug/net48
+dotnet build RS11SetupUtility/RS11SetupUtility.csproj -v q -nologo >/dev/null
+out=RS11SetupUtility/bin/Debug/net48
 [ -d "$HOME/myRS11Setup_files" ] || cp -r $out/myRS11Setup_files "$HOME/"
 export MONO_IOMAP=all
 # Windows' UI font mapped to a metric-compatible one, so texts fit the forms.
