@@ -1648,13 +1648,13 @@ namespace RS11SetupUtility
                 // int.Parse and float.Parse throw if a stored string is missing or not numeric.
                 // Typed entries only reach the dictionary through the Leave handlers while
                 // updateDictionary is true. InvariantCulture expects '.' as the decimal separator.
-                int fieldCheck = int.Parse(AnalogSettings.configs[(int)analogNo]["FieldIndex"]);
+                int fieldCheck = int.Parse(AnalogSettings.configs[analogNo]["FieldIndex"]);
 
-                int unitsIndex = int.Parse(AnalogSettings.configs[(int)analogNo]["UnitsIndex"]);
-                float voltIndex1 = float.Parse(AnalogSettings.configs[(int)analogNo]["Volt1"], CultureInfo.InvariantCulture);
-                float valueIndex1 = float.Parse(AnalogSettings.configs[(int)analogNo]["Value1"], CultureInfo.InvariantCulture);
-                float voltIndex2 = float.Parse(AnalogSettings.configs[(int)analogNo]["Volt2"], CultureInfo.InvariantCulture);
-                float valueIndex2 = float.Parse(AnalogSettings.configs[(int)analogNo]["Value2"], CultureInfo.InvariantCulture);
+                int unitsIndex = int.Parse(AnalogSettings.configs[analogNo]["UnitsIndex"]);
+                float voltIndex1 = float.Parse(AnalogSettings.configs[analogNo]["Volt1"], CultureInfo.InvariantCulture);
+                float valueIndex1 = float.Parse(AnalogSettings.configs[analogNo]["Value1"], CultureInfo.InvariantCulture);
+                float voltIndex2 = float.Parse(AnalogSettings.configs[analogNo]["Volt2"], CultureInfo.InvariantCulture);
+                float valueIndex2 = float.Parse(AnalogSettings.configs[analogNo]["Value2"], CultureInfo.InvariantCulture);
 
                 // At this point we have all of our text values -- time to put them in there respective decimals/integers/floats so that we can begin
                 // doing calculations.  We will do some for here ..then we will send the remaining ones to the processanalogdata class which
@@ -1862,7 +1862,7 @@ namespace RS11SetupUtility
             // (depending on the boolean value).  
             // We will open the upated dictionary using the known variable of which analog item we are working on here as well.
 
-            int fieldIndex = int.Parse(AnalogSettings.configs[(int)analogNo]["FieldIndex"]);
+            int fieldIndex = int.Parse(AnalogSettings.configs[analogNo]["FieldIndex"]);
 
             // FieldIndex above must be an integer string. When UpdateAll is set, the stop here and
             // the reset prompt below are skipped.
@@ -2802,8 +2802,8 @@ namespace RS11SetupUtility
             string alarmVal = AnalogSettings.configs[analogNo]["AlarmValue"];
             string[] alarmValues = new string[2];
 
-            int fieldIndex = int.Parse(AnalogSettings.configs[(int)analogNo]["FieldIndex"]);
-            int unitsIndex = int.Parse(AnalogSettings.configs[(int)analogNo]["UnitsIndex"]);
+            int fieldIndex = int.Parse(AnalogSettings.configs[analogNo]["FieldIndex"]);
+            int unitsIndex = int.Parse(AnalogSettings.configs[analogNo]["UnitsIndex"]);
 
             alarmValues = ProcessAnalogData.globalRef.SetupAlarmValue(alarmVal, fieldIndex, unitsIndex, analogName);
 
