@@ -1671,18 +1671,14 @@ namespace RS11SetupUtility
                         {
                             case 0:  // Celsius
                                 // Example: 100 °C gives 373.
-                                float valueIndex1a = valueIndex1 + 273;
-                                dValue1 = valueIndex1a;
-                                float valueIndex2a = valueIndex2 + 273;
-                                dValue2 = valueIndex2a;
+                                dValue1 = valueIndex1 + 273;
+                                dValue2 = valueIndex2 + 273;
                                 break;  // Convert from CELSIUS to Kelvin
 
                             case 1:  // Fahrenheit 
                                 // Example: 212 °F gives 0.555 × 212 + 255 = 372.66.
-                                float valueIndex1b = (0.555f * valueIndex1) + 255f;
-                                dValue1 = valueIndex1b;
-                                float valueIndex2b = (0.555f * valueIndex2) + 255f;
-                                dValue2 = valueIndex2b;
+                                dValue1 = (0.555f * valueIndex1) + 255f;
+                                dValue2 = (0.555f * valueIndex2) + 255f;
                                 break;  // Convert from FAHRENHEIT to Kelvin
                         }
                     }
