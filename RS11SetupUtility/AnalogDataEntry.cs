@@ -2335,8 +2335,8 @@ namespace RS11SetupUtility
             if (GlobalClass.factConvLookup.ContainsKey(fieldSelected))
             {
                 float fact;
-                string sVolts = GlobalClass.factConvLookup[fieldSelected];
-                fact = (float)Double.Parse(sVolts, CultureInfo.InvariantCulture);
+                string sFactor = GlobalClass.factConvLookup[fieldSelected];
+                fact = (float)Double.Parse(sFactor, CultureInfo.InvariantCulture);
                 return fact;
             }
             else
