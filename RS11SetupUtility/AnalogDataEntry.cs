@@ -2334,10 +2334,8 @@ namespace RS11SetupUtility
 
             if (GlobalClass.factConvLookup.ContainsKey(fieldSelected))
             {
-                float fact;
                 string sFactor = GlobalClass.factConvLookup[fieldSelected];
-                fact = (float)Double.Parse(sFactor, CultureInfo.InvariantCulture);
-                return fact;
+                return (float)Double.Parse(sFactor, CultureInfo.InvariantCulture);
             }
             else
                 return 1;
