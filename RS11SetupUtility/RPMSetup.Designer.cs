@@ -29,7 +29,7 @@ namespace RS11SetupUtility {
             this.label12 = new System.Windows.Forms.Label();
             this.nudDialmax = new System.Windows.Forms.NumericUpDown();
             this.cbxD_LowColor = new System.Windows.Forms.ComboBox();
-            this.lblMaxVal = new System.Windows.Forms.Label();
+            this.lblMinValue = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.cbxD_HighColor = new System.Windows.Forms.ComboBox();
             this.lblHighColor = new System.Windows.Forms.Label();
@@ -59,7 +59,7 @@ namespace RS11SetupUtility {
             this.panel1.Controls.Add(this.label12);
             this.panel1.Controls.Add(this.nudDialmax);
             this.panel1.Controls.Add(this.cbxD_LowColor);
-            this.panel1.Controls.Add(this.lblMaxVal);
+            this.panel1.Controls.Add(this.lblMinValue);
             this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.cbxD_HighColor);
             this.panel1.Controls.Add(this.lblHighColor);
@@ -128,16 +128,16 @@ namespace RS11SetupUtility {
             this.cbxD_LowColor.Text = "Yellow";
             this.cbxD_LowColor.SelectedIndexChanged += new System.EventHandler(this.cbxD_LowColor_SelectedIndexChanged);
             // 
-            // lblMaxVal
+            // lblMinValue
             // 
-            this.lblMaxVal.BackColor = System.Drawing.Color.Transparent;
-            this.lblMaxVal.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblMaxVal.Location = new System.Drawing.Point(-2, 12);
-            this.lblMaxVal.Name = "lblMaxVal";
-            this.lblMaxVal.Size = new System.Drawing.Size(43, 40);
-            this.lblMaxVal.TabIndex = 160;
-            this.lblMaxVal.Text = "Min Display Value";
-            this.lblMaxVal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblMinValue.BackColor = System.Drawing.Color.Transparent;
+            this.lblMinValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMinValue.Location = new System.Drawing.Point(-2, 12);
+            this.lblMinValue.Name = "lblMinValue";
+            this.lblMinValue.Size = new System.Drawing.Size(43, 40);
+            this.lblMinValue.TabIndex = 160;
+            this.lblMinValue.Text = "Min Display Value";
+            this.lblMinValue.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label6
             // 
@@ -359,7 +359,7 @@ namespace RS11SetupUtility {
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.NumericUpDown nudDialmax;
         private System.Windows.Forms.ComboBox cbxD_LowColor;
-        private System.Windows.Forms.Label lblMaxVal;
+        private System.Windows.Forms.Label lblMinValue;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.ComboBox cbxD_HighColor;
         private System.Windows.Forms.Label lblHighColor;
