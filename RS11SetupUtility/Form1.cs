@@ -95,8 +95,7 @@ namespace RS11SetupUtility
             // Loads the saved COM port into the dictionary before the status bar reads it.
             UpdateSettingsDictionary();
 
-            string var = String.Format("{0}", GlobalClass.COMPortSettingsDetails["COMport"]);
-            toolStripStatusLabel1.Text = var;
+            toolStripStatusLabel1.Text = String.Format("{0}", GlobalClass.COMPortSettingsDetails["COMport"]);
 
             // Loads the configuration before ConfigureComponents copies RPMSettings.pulses into
             // the text boxes.
