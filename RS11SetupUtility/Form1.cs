@@ -2389,15 +2389,15 @@ namespace RS11SetupUtility
             string[] filePaths = System.IO.Directory.GetFiles(path);
             foreach (string f in filePaths)
             {
-                string retString1 = System.IO.Path.GetFileName(f);
+                string fileName = System.IO.Path.GetFileName(f);
                 // Everything after the last dot is compared with "cfg", in any letter case, so
                 // "boat.cfg", "boat.old.cfg" and "boat.CFG" match. A name with no dot is compared
                 // whole.
-                int retString2 = retString1.LastIndexOf(@".");
-                string retString3 = retString1.Remove(0, retString2 + 1);
-                if (string.Equals(retString3, "cfg", StringComparison.OrdinalIgnoreCase))
+                int lastDot = fileName.LastIndexOf(@".");
+                string extension = fileName.Remove(0, lastDot + 1);
+                if (string.Equals(extension, "cfg", StringComparison.OrdinalIgnoreCase))
                 {
-                    GlobalClass.configFiles.Add(retString1);
+                    GlobalClass.configFiles.Add(fileName);
                 }
             }
         }
