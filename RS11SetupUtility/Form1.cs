@@ -1545,9 +1545,9 @@ namespace RS11SetupUtility
         /// Math.Round with no mode rounds halves to even, so 9.5 becomes 10 and 10.5 becomes 10.
         /// Text that is not a number throws.
         /// </summary>
-        private string ConvertToPPL(string RPM2ppr)
+        private string ConvertToPPL(string ppgText)
         {
-            double ppg = double.Parse(RPM2ppr, CultureInfo.InvariantCulture);
+            double ppg = double.Parse(ppgText, CultureInfo.InvariantCulture);
             double ppl = Math.Round((ppg / 3.8), 0);
             string format = ppl.ToString();
             return format.PadLeft(4, '0');
