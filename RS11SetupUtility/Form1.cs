@@ -720,8 +720,8 @@ namespace RS11SetupUtility
                     string ppl = CheckPPLFormat(tbxPPR1);
                     if (rbnGal_port.Checked)
                     {
-                        string ppg = ConvertToPPL(ppl);
-                        CommandSendingRoutines.globalRef.PPLCommand("Stbd", ppg);
+                        string convertedPPL = ConvertToPPL(ppl);
+                        CommandSendingRoutines.globalRef.PPLCommand("Stbd", convertedPPL);
                     }
                     else
                     {
@@ -752,8 +752,8 @@ namespace RS11SetupUtility
                     string ppl = CheckPPLFormat(tbxPPR2);
                     if (rbnGal_stbd.Checked)
                     {
-                        string ppg = ConvertToPPL(ppl);
-                        CommandSendingRoutines.globalRef.PPLCommand("Port", ppg);
+                        string convertedPPL = ConvertToPPL(ppl);
+                        CommandSendingRoutines.globalRef.PPLCommand("Port", convertedPPL);
                     }
                     else
                     {
