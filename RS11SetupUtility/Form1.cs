@@ -2271,9 +2271,7 @@ namespace RS11SetupUtility
             //check value and set max value to 99999 or 9999
             if (current <= limit)
             {
-                string current2 = value1.PadLeft(count, '0');
-
-                return current2;
+                return value1.PadLeft(count, '0');
             }
             else
             {
