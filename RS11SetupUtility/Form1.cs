@@ -1369,8 +1369,8 @@ namespace RS11SetupUtility
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
-            if (current2 <= 500)
+            int pulseCount = current.Length == 0 ? 0 : int.Parse(current);//gets the number
+            if (pulseCount <= 500)
             {
                 if (current.Length > 3)
                 {
@@ -1401,7 +1401,7 @@ namespace RS11SetupUtility
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
+            int pulseCount = current.Length == 0 ? 0 : int.Parse(current);//gets the number
 
             format1 = current.PadLeft(4, '0');
             txtbx.Text = format1;
