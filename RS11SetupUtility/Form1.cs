@@ -95,8 +95,7 @@ namespace RS11SetupUtility
             // Loads the saved COM port into the dictionary before the status bar reads it.
             UpdateSettingsDictionary();
 
-            string var = String.Format("{0}", GlobalClass.COMPortSettingsDetails["COMport"]);
-            toolStripStatusLabel1.Text = var;
+            toolStripStatusLabel1.Text = String.Format("{0}", GlobalClass.COMPortSettingsDetails["COMport"]);
 
             // Loads the configuration before ConfigureComponents copies RPMSettings.pulses into
             // the text boxes.
@@ -721,8 +720,8 @@ namespace RS11SetupUtility
                     string ppl = CheckPPLFormat(tbxPPR1);
                     if (rbnGal_port.Checked)
                     {
-                        string ppg = ConvertToPPL(ppl);
-                        CommandSendingRoutines.globalRef.PPLCommand("Stbd", ppg);
+                        string convertedPPL = ConvertToPPL(ppl);
+                        CommandSendingRoutines.globalRef.PPLCommand("Stbd", convertedPPL);
                     }
                     else
                     {
@@ -753,8 +752,8 @@ namespace RS11SetupUtility
                     string ppl = CheckPPLFormat(tbxPPR2);
                     if (rbnGal_stbd.Checked)
                     {
-                        string ppg = ConvertToPPL(ppl);
-                        CommandSendingRoutines.globalRef.PPLCommand("Port", ppg);
+                        string convertedPPL = ConvertToPPL(ppl);
+                        CommandSendingRoutines.globalRef.PPLCommand("Port", convertedPPL);
                     }
                     else
                     {
@@ -1370,8 +1369,8 @@ namespace RS11SetupUtility
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
-            if (current2 <= 500)
+            int pulseCount = current.Length == 0 ? 0 : int.Parse(current);//gets the number
+            if (pulseCount <= 500)
             {
                 if (current.Length > 3)
                 {
@@ -1402,7 +1401,7 @@ namespace RS11SetupUtility
             string format1;
 
             string current = txtbx.Text.Trim();
-            int current2 = current.Length == 0 ? 0 : int.Parse(current);//gets the number
+            int pulseCount = current.Length == 0 ? 0 : int.Parse(current);//gets the number
 
             format1 = current.PadLeft(4, '0');
             txtbx.Text = format1;
@@ -1546,9 +1545,9 @@ namespace RS11SetupUtility
         /// Math.Round with no mode rounds halves to even, so 9.5 becomes 10 and 10.5 becomes 10.
         /// Text that is not a number throws.
         /// </summary>
-        private string ConvertToPPL(string RPM2ppr)
+        private string ConvertToPPL(string ppgText)
         {
-            double ppg = double.Parse(RPM2ppr, CultureInfo.InvariantCulture);
+            double ppg = double.Parse(ppgText, CultureInfo.InvariantCulture);
             double ppl = Math.Round((ppg / 3.8), 0);
             string format = ppl.ToString();
             return format.PadLeft(4, '0');
@@ -2272,9 +2271,7 @@ namespace RS11SetupUtility
             //check value and set max value to 99999 or 9999
             if (current <= limit)
             {
-                string current2 = value1.PadLeft(count, '0');
-
-                return current2;
+                return value1.PadLeft(count, '0');
             }
             else
             {
@@ -2390,15 +2387,15 @@ namespace RS11SetupUtility
             string[] filePaths = System.IO.Directory.GetFiles(path);
             foreach (string f in filePaths)
             {
-                string retString1 = System.IO.Path.GetFileName(f);
+                string fileName = System.IO.Path.GetFileName(f);
                 // Everything after the last dot is compared with "cfg", in any letter case, so
                 // "boat.cfg", "boat.old.cfg" and "boat.CFG" match. A name with no dot is compared
                 // whole.
-                int retString2 = retString1.LastIndexOf(@".");
-                string retString3 = retString1.Remove(0, retString2 + 1);
-                if (string.Equals(retString3, "cfg", StringComparison.OrdinalIgnoreCase))
+                int lastDot = fileName.LastIndexOf(@".");
+                string extension = fileName.Remove(0, lastDot + 1);
+                if (string.Equals(extension, "cfg", StringComparison.OrdinalIgnoreCase))
                 {
-                    GlobalClass.configFiles.Add(retString1);
+                    GlobalClass.configFiles.Add(fileName);
                 }
             }
         }
