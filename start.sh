@@ -11,7 +11,7 @@ export MONO_IOMAP=all
 # Windows' UI font mapped to a metric-compatible one, so texts fit the forms.
 export FONTCONFIG_FILE=$PWD/stubs/fonts.conf
 
-# --- Help menu: support mail server and help viewer stand-ins ---
+# Help menu: the support mail server and the help viewer.
 # mail.vendor.example (the console's "Send Email") points at this machine, where Debian's
 # python3-aiosmtpd takes the mail on port 587 and prints it; it stops when the program ends.
 grep -q " mail.vendor.example" /etc/hosts || echo "127.0.0.1 mail.vendor.example" >> /etc/hosts
@@ -20,9 +20,8 @@ smtp=$!
 ( while kill -0 $$ 2>/dev/null; do sleep 2; done; kill $smtp 2>/dev/null ) &
 # Help > Help (F1): Mono's Help.ShowHelp opens the help file in the viewer this names.
 export MONO_HELP_VIEWER=xchm
-# --- end of Help menu block ---
 
-# --- RS11 stand-ins (stubs/): the cable (socat) and the device, started before the program and
+# RS11 stand-ins (stubs/): the cable (socat) and the device, started before the program and
 # stopped after it. Enter the printed COM port (default /tmp/rs11-com, or $RS11_COM) in
 # Config > Set COMport. The program runs with stubs/ptyioctl.so, which lets it open the pty.
 com=${RS11_COM:-/tmp/rs11-com}
@@ -32,7 +31,6 @@ cable=$!
 trap 'kill $cable 2>/dev/null' EXIT
 echo "RS11 stand-in COM port: $com (device log: $com.log)"
 export LD_PRELOAD=$PWD/stubs/ptyioctl.so
-# --- end of the RS11 stand-ins
 
 cd $out
 mono RS11SetupUtility.exe "$@"
