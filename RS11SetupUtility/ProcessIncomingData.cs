@@ -672,7 +672,7 @@ namespace RS11SetupUtility
 
                     float holding = temp * conversionFactor;
 
-                    return (float)Math.Round((double)holding, 2);
+                    return (float)Math.Round(holding, 2);
                 }
                 else // Failed to parse to float varaible
                 {
