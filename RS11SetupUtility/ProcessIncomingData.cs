@@ -114,10 +114,9 @@ namespace RS11SetupUtility
         private void ProcessERRPM(string HexChar)
         {
             string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
-            string tempHolder = BrokeninBits[2];
             int temp;
 
-            if (int.TryParse(tempHolder, out temp))
+            if (int.TryParse(BrokeninBits[2], out temp))
             {
                 bool IsValid = true;
 
@@ -164,10 +163,9 @@ namespace RS11SetupUtility
         private void ProcessPNOLF(string HexChar)
         {
             string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
-            string tempHolder = BrokeninBits[1];
             int temp;
 
-            if (int.TryParse(tempHolder, out temp))
+            if (int.TryParse(BrokeninBits[1], out temp))
             {
                 bool IsValid = true;
 
@@ -260,9 +258,7 @@ namespace RS11SetupUtility
 
                 float calculateHours = tempValue / 3600f;
                 // Invariant culture keeps the decimal point as "." whatever the Windows locale is.
-                string returnMyEHRHours = calculateHours.ToString("0.0", CultureInfo.InvariantCulture);
-
-                return returnMyEHRHours;
+                return calculateHours.ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -538,8 +534,7 @@ namespace RS11SetupUtility
                // for the dials.
                if (float.TryParse(RPMData, out temp))
                 {
-                    float sendToPointer = temp / 1000;
-                    return sendToPointer;
+                    return temp / 1000;
                 }
                 else
                 {
@@ -560,8 +555,7 @@ namespace RS11SetupUtility
                 float temp;
                 if (float.TryParse(RPMData, out temp))
                 {
-                    float sendToDial = temp;
-                    return sendToDial;
+                    return temp;
                 }
                 else
                 {
@@ -600,8 +594,7 @@ namespace RS11SetupUtility
                         {
                             // Example: 40 L/h times 0.264172052 gives 10.5668821, which is rounded
                             // to 10.57 gal/h. ToString then formats it with the current culture.
-                            float holding = ConvertLitersPerHourToGallons(dataIN);
-                            string holding2 = holding.ToString();
+                            string holding2 = ConvertLitersPerHourToGallons(dataIN).ToString();
 
                             RPMSettings.rpmHoldingLookup["Port_Value"] = holding2;
                             RPMSettings.rpmHoldingLookup["Port_Pointer"] = holding2;
