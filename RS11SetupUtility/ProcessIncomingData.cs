@@ -94,17 +94,13 @@ namespace RS11SetupUtility
 
             // Field 7 is the Port engine-hours counter and field 8 is Starboard. Each is hex
             // seconds and is turned into decimal hours.
-            string Holder0 = GlobalClass.PNOLA[7];
-            string Holder1 = EHRCalcForDisplay(Holder0);
-            string Holder2 = SetHHHHforEHR(Holder1);
-            RPMSettings.engHrsHolding["Port"] = Holder2;
+            string portHours = SetHHHHforEHR(EHRCalcForDisplay(GlobalClass.PNOLA[7]));
+            RPMSettings.engHrsHolding["Port"] = portHours;
 
-            string Holder3 = GlobalClass.PNOLA[8];
-            string Holder4 = EHRCalcForDisplay(Holder3);
-            string Holder5 = SetHHHHforEHR(Holder4);
-            RPMSettings.engHrsHolding["Stbd"] = Holder5;
+            string stbdHours = SetHHHHforEHR(EHRCalcForDisplay(GlobalClass.PNOLA[8]));
+            RPMSettings.engHrsHolding["Stbd"] = stbdHours;
 
-            string testString = string.Format("ENG Hours Port In: {0}    ENG Hours STBD In: {1}\r\n", Holder2, Holder5);
+            string testString = string.Format("ENG Hours Port In: {0}    ENG Hours STBD In: {1}\r\n", portHours, stbdHours);
             Console.WriteLine(testString);
             
         }
