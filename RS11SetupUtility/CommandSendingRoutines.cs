@@ -448,8 +448,7 @@ namespace RS11SetupUtility
             StringBuilder dString = new StringBuilder();
             sentONSend[0] = "@";
             sentONSend[1] = "N";
-            int field = fieldNo;
-            switch (field)
+            switch (fieldNo)
             {
                 case 0:
                     switch (aName)
@@ -1264,8 +1263,7 @@ namespace RS11SetupUtility
                 temp = (byte)(bytes[j] & 0x0F);
                 value.Append(hex[temp]);
             }
-            String val = value.ToString();
-            return val;
+            return value.ToString();
         }
 
         private int MakeFloatAnInt(float entered)
@@ -1275,9 +1273,7 @@ namespace RS11SetupUtility
             // Convert.ToInt32 on a double rounds to the nearest integer with ties to even, so 2.5
             // gives 2 and 3.5 gives 4. Values outside the Int32 range throw OverflowException. The
             // round trip through ToString and Double.Parse uses the current culture both ways.
-            int result = Convert.ToInt32(Double.Parse(test));
-
-            return result;
+            return Convert.ToInt32(Double.Parse(test));
         }
         private String RetrieveItemsFromCustDetailDict(String item, int analogNo)
         {
@@ -1305,9 +1301,8 @@ namespace RS11SetupUtility
 
         private Boolean IsAnalogSetToRapid(int a)
         {
-            String getValue = AnalogSettings.configs[a]["FieldIndex"];
             // Only the exact text "0" counts as rapid.
-            if (getValue == "0")
+            if (AnalogSettings.configs[a]["FieldIndex"] == "0")
                 return true;
             else
                 return false;
