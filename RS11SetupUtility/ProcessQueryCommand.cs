@@ -118,9 +118,7 @@ namespace RS11SetupUtility
 
                     // Takes the four characters after the delimiter, which the check above makes
                     // sure are there.
-                    string serNo = s1.Substring(endSerNo + 1, 4);
-
-                    return serNo;
+                    return s1.Substring(endSerNo + 1, 4);
                 }
                 else return ("---");
             }
