@@ -206,8 +206,7 @@ namespace RS11SetupUtility
         {
             String str = ProcessQueryCommand.globalRef.GetSerialNo();
 
-            String str2 = string.Format("Connected to RS11 (Ser#{0})", str);
-            Form1.globalRef.toolStripStatusLabel3.Text = str2;
+            Form1.globalRef.toolStripStatusLabel3.Text = string.Format("Connected to RS11 (Ser#{0})", str);
 
             Form1.globalRef.UpdateAnalogsBasedOnFirmware();
         }
