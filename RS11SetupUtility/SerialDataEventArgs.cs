@@ -68,8 +68,7 @@ namespace RS11SetupUtility
         {
             if (!GlobalClass.TimeoutChk)
             {
-                string toQueue = HexChar;
-                GlobalClass.INData.Enqueue(toQueue);
+                GlobalClass.INData.Enqueue(HexChar);
             }
         }
     }
