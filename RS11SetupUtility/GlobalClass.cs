@@ -197,8 +197,7 @@ namespace RS11SetupUtility
                 if (_configFilename.IndexOf("\\") != -1)  // If it's a long path, simplify.
                 {
                     int index = _configFilename.LastIndexOf("\\");
-                    string fileName = _configFilename.Remove(0, index + 1);
-                    _configFilename = fileName;
+                    _configFilename = _configFilename.Remove(0, index + 1);
                 }
             }
         }
