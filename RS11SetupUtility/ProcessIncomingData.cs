@@ -94,17 +94,13 @@ namespace RS11SetupUtility
 
             // Field 7 is the Port engine-hours counter and field 8 is Starboard. Each is hex
             // seconds and is turned into decimal hours.
-            string Holder0 = GlobalClass.PNOLA[7];
-            string Holder1 = EHRCalcForDisplay(Holder0);
-            string Holder2 = SetHHHHforEHR(Holder1);
-            RPMSettings.engHrsHolding["Port"] = Holder2;
+            string portHours = SetHHHHforEHR(EHRCalcForDisplay(GlobalClass.PNOLA[7]));
+            RPMSettings.engHrsHolding["Port"] = portHours;
 
-            string Holder3 = GlobalClass.PNOLA[8];
-            string Holder4 = EHRCalcForDisplay(Holder3);
-            string Holder5 = SetHHHHforEHR(Holder4);
-            RPMSettings.engHrsHolding["Stbd"] = Holder5;
+            string stbdHours = SetHHHHforEHR(EHRCalcForDisplay(GlobalClass.PNOLA[8]));
+            RPMSettings.engHrsHolding["Stbd"] = stbdHours;
 
-            string testString = string.Format("ENG Hours Port In: {0}    ENG Hours STBD In: {1}\r\n", Holder2, Holder5);
+            string testString = string.Format("ENG Hours Port In: {0}    ENG Hours STBD In: {1}\r\n", portHours, stbdHours);
             Console.WriteLine(testString);
             
         }
@@ -114,10 +110,9 @@ namespace RS11SetupUtility
         private void ProcessERRPM(string HexChar)
         {
             string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
-            string tempHolder = BrokeninBits[2];
             int temp;
 
-            if (int.TryParse(tempHolder, out temp))
+            if (int.TryParse(BrokeninBits[2], out temp))
             {
                 bool IsValid = true;
 
@@ -164,10 +159,9 @@ namespace RS11SetupUtility
         private void ProcessPNOLF(string HexChar)
         {
             string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
-            string tempHolder = BrokeninBits[1];
             int temp;
 
-            if (int.TryParse(tempHolder, out temp))
+            if (int.TryParse(BrokeninBits[1], out temp))
             {
                 bool IsValid = true;
 
@@ -260,9 +254,7 @@ namespace RS11SetupUtility
 
                 float calculateHours = tempValue / 3600f;
                 // Invariant culture keeps the decimal point as "." whatever the Windows locale is.
-                string returnMyEHRHours = calculateHours.ToString("0.0", CultureInfo.InvariantCulture);
-
-                return returnMyEHRHours;
+                return calculateHours.ToString("0.0", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -538,8 +530,7 @@ namespace RS11SetupUtility
                // for the dials.
                if (float.TryParse(RPMData, out temp))
                 {
-                    float sendToPointer = temp / 1000;
-                    return sendToPointer;
+                    return temp / 1000;
                 }
                 else
                 {
@@ -560,8 +551,7 @@ namespace RS11SetupUtility
                 float temp;
                 if (float.TryParse(RPMData, out temp))
                 {
-                    float sendToDial = temp;
-                    return sendToDial;
+                    return temp;
                 }
                 else
                 {
@@ -600,8 +590,7 @@ namespace RS11SetupUtility
                         {
                             // Example: 40 L/h times 0.264172052 gives 10.5668821, which is rounded
                             // to 10.57 gal/h. ToString then formats it with the current culture.
-                            float holding = ConvertLitersPerHourToGallons(dataIN);
-                            string holding2 = holding.ToString();
+                            string holding2 = ConvertLitersPerHourToGallons(dataIN).ToString();
 
                             RPMSettings.rpmHoldingLookup["Port_Value"] = holding2;
                             RPMSettings.rpmHoldingLookup["Port_Pointer"] = holding2;
@@ -672,7 +661,7 @@ namespace RS11SetupUtility
 
                     float holding = temp * conversionFactor;
 
-                    return (float)Math.Round((double)holding, 2);
+                    return (float)Math.Round(holding, 2);
                 }
                 else // Failed to parse to float varaible
                 {
