@@ -103,7 +103,7 @@ namespace RS11SetupUtility
             for (int analogNo = 0; analogNo <= 5; analogNo++)
             {
                 StringBuilder analogSetup = new StringBuilder();
-                analogSetup.Append(((int)(analogNo + 1)).ToString()+",");
+                analogSetup.Append((analogNo + 1).ToString()+",");
                 
                 // Values are written in the order the config enumerates them, but ParseAnalogData
                 // reads them back by position. That order is OnOff, Side, FieldIndex, UnitsIndex,
@@ -210,7 +210,7 @@ namespace RS11SetupUtility
         public static void SaveAnalogSettings(int analogNo)
         {
              StringBuilder analogSetup = new StringBuilder();
-                analogSetup.Append(((int)(analogNo + 1)).ToString()+",");
+                analogSetup.Append((analogNo + 1).ToString()+",");
                 foreach(KeyValuePair<string, string> kvp in AnalogSettings.configs[analogNo])
                 {
                     analogSetup.Append(kvp.Value+",");
@@ -632,19 +632,19 @@ namespace RS11SetupUtility
 
         public float Calculate_TT_Multiplier_v2(float slope, float fullScale, float factor)
         {
-            float mult = slope * fullScale * factor / (float)127;
+            float mult = slope * fullScale * factor / 127;
             return mult;
         }
 
         public float Calculate_TT_Multiplier(float slope, float factor)
         {
-            float mult = slope * (float)20.48 * factor / (float)2048;
+            float mult = slope * (float)20.48 * factor / 2048;
             return mult;
         }
 
         public float CalculateMultiplier_v2(float slope, float fullScale, float factor)
         {
-            float mult = slope * fullScale * factor / (float)1024;
+            float mult = slope * fullScale * factor / 1024;
             return mult;
         }
 
@@ -658,7 +658,7 @@ namespace RS11SetupUtility
             // are.
             if (float.TryParse("20.48", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out scale))
             {
-                float mult = slope * scale * factor / (float)2048;
+                float mult = slope * scale * factor / 2048;
                 return mult;
             }
             else
@@ -673,7 +673,7 @@ namespace RS11SetupUtility
             float scale;
             if (float.TryParse("30.72", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out scale))
             {
-                float mult = slope * scale * factor / (float)3072;
+                float mult = slope * scale * factor / 3072;
                 return mult;
             }
             else
@@ -786,7 +786,7 @@ namespace RS11SetupUtility
         /// </summary>
         public float GetMultRnd()
         {
-            return (float)Convert.ToSingle(multRnd);
+            return Convert.ToSingle(multRnd);
         }
         #endregion
 
@@ -846,7 +846,7 @@ namespace RS11SetupUtility
             float tankValueHold = Convert.ToSingle(tankEntry);
             if (tankUnits == "Gallons")
             {
-                float convertToMM3 = (float)Convert.ToSingle("37.85", System.Globalization.CultureInfo.InvariantCulture);
+                float convertToMM3 = Convert.ToSingle("37.85", System.Globalization.CultureInfo.InvariantCulture);
                 tankValue = tankValueHold * convertToMM3;
                 // Convert.ToInt32 rounds to the nearest integer, with ties to even.
                 Int32 hexValue = Convert.ToInt32(tankValue);
@@ -916,7 +916,7 @@ namespace RS11SetupUtility
             }
             else
             {
-                calcAlarm = (float)(alarmEntered * factor);
+                calcAlarm = alarmEntered * factor;
             }
 
             var calcMsgBit = String.Format("Alarm Entered: {0} N2K Calculated Value: {1}", alarmEntered.ToString(), calcAlarm.ToString());
