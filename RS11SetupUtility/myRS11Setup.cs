@@ -865,9 +865,9 @@ namespace RS11SetupUtility
             // The scaled value must be at most 0xFFFFFF (16,777,215) to fit six digits. PadLeft
             // never shortens a longer string.
             string paddedValue = hexValueString.PadLeft(6, '0');
-            string hexHighByte = paddedValue.Substring(0, 2).ToString();
-            string hexMidByte = paddedValue.Substring(2, 2).ToString();
-            string hexLowByte = paddedValue.Substring(4, 2).ToString();
+            string hexHighByte = paddedValue.Substring(0, 2);
+            string hexMidByte = paddedValue.Substring(2, 2);
+            string hexLowByte = paddedValue.Substring(4, 2);
 
             return new string[] { hexHighByte, hexMidByte, hexLowByte };
 
@@ -931,7 +931,7 @@ namespace RS11SetupUtility
             string calcMsg = String.Format("Alarm Value In: {0}  Hex Value for Alarm Value: {1}",calcAlarm.ToString(), paddedValue);
             Console.WriteLine(calcMsg);
             extConsole.globalRef.Info(calcMsg, "Calculation Alarm Trip Value Checks");
-            return new string[] { paddedValue.Substring(0, 2).ToString(), paddedValue.Substring(2, 2).ToString() };
+            return new string[] { paddedValue.Substring(0, 2), paddedValue.Substring(2, 2) };
         }
 
         private string GetFieldFromIndex(int index, string caller)
