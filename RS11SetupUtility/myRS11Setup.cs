@@ -140,8 +140,7 @@ namespace RS11SetupUtility
             StringBuilder miscItems = new StringBuilder();
             {
                 int i;
-                var loopTo = 11;
-                for (i = 0; i <= loopTo; i++)
+                for (i = 0; i <= 11; i++)
                     miscItems.Append(miscItemFound[i] + ",");
                 miscGroup.Append(miscItems.ToString() + "\r\n");
                 miscGroup.Append("\r\n");
@@ -158,8 +157,7 @@ namespace RS11SetupUtility
             StringBuilder fuelCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo1 = 4;
-                for (i = 0; i <= loopTo1; i++)
+                for (i = 0; i <= 4; i++)
                     fuelCapItems.Append(fuelcapItemFound[i] + ",");
                 capGroup.Append(fuelCapItems.ToString() + "\r\n");
             }
@@ -172,8 +170,7 @@ namespace RS11SetupUtility
             StringBuilder waterCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo2 = 4;
-                for (i = 0; i <= loopTo2; i++)
+                for (i = 0; i <= 4; i++)
                     waterCapItems.Append(watercapItemFound[i] + ",");
                 capGroup.Append(waterCapItems.ToString() + "\r\n");
             }
@@ -187,8 +184,7 @@ namespace RS11SetupUtility
             StringBuilder oilCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo3 = 4;
-                for (i = 0; i <= loopTo3; i++)
+                for (i = 0; i <= 4; i++)
                     oilCapItems.Append(oilcapItemFound[i] + ",");
                 capGroup.Append(oilCapItems.ToString() + "\r\n");
             }
