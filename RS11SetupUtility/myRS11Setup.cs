@@ -332,8 +332,7 @@ namespace RS11SetupUtility
         {
             try
             {
-                string stringy = str;
-                string[] items = System.Text.RegularExpressions.Regex.Split(stringy, ",");
+                string[] items = System.Text.RegularExpressions.Regex.Split(str, ",");
                 if (GlobalClass.utilityVersion != "4.00")
                 {
                     AnalogSettings.configs[a]["OnOff"] = items[1];
@@ -513,8 +512,7 @@ namespace RS11SetupUtility
         }
         private static void ParseCapacity(string str)
         {
-            string stringy = str;
-            string[] items = System.Text.RegularExpressions.Regex.Split(stringy, ",");
+            string[] items = System.Text.RegularExpressions.Regex.Split(str, ",");
             int capLoc = 0;
             // Any tag other than "F" or "W" goes to slot 2, so the order of the three lines does
             // not matter.
