@@ -844,17 +844,14 @@ namespace RS11SetupUtility
                 tankValue = tankValueHold * convertToMM3;
                 // Convert.ToInt32 rounds to the nearest integer, with ties to even.
                 Int32 hexValue = Convert.ToInt32(tankValue);
-                string hex = String.Format("{0:X}", hexValue);
-                hexValueString = hex;
+                hexValueString = String.Format("{0:X}", hexValue);
 
             }
             else
             {
                 tankValue = tankValueHold * 10;
                 Int32 hexValue = Convert.ToInt32(tankValue);
-                string hex = String.Format("{0:X}", hexValue);
-
-                hexValueString = hex;
+                hexValueString = String.Format("{0:X}", hexValue);
             }
             // The scaled value must be at most 0xFFFFFF (16,777,215) to fit six digits. PadLeft
             // never shortens a longer string.
@@ -918,8 +915,7 @@ namespace RS11SetupUtility
             extConsole.globalRef.Info(calcMsgBit, "Calculation Alarm Trip Value Checks");
             // The cast drops the fraction. The result must be 0 to 0xFFFF to fit the two bytes,
             // because a negative value formats as eight hex digits.
-            string hex = String.Format("{0:X}", (Int32)calcAlarm);
-            hexValueString = hex;
+            hexValueString = String.Format("{0:X}", (Int32)calcAlarm);
             string paddedValue = hexValueString.PadLeft(4, '0');
 
             string calcMsg = String.Format("Alarm Value In: {0}  Hex Value for Alarm Value: {1}",calcAlarm.ToString(), paddedValue);
