@@ -771,8 +771,8 @@ namespace RS11SetupUtility
             // Math.Round on decimal rounds halves to even, so 2.5 gives 2 and 3.5 gives 4. Casting
             // NaN or infinity to decimal throws OverflowException.
             decimal dec = Math.Round((decimal)multiplier);
-            int roundUp = (int)dec;
-            return roundUp;
+            int rounded = (int)dec;
+            return rounded;
         }
 
         /// <summary>
