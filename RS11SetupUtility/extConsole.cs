@@ -496,10 +496,10 @@ namespace RS11SetupUtility
                     // capture at the same time on another day overwrites it.
                     string file = string.Format("{0:D2}_{1:D2}_{2:D2}",
                                                   now.Hour, now.Minute, now.Second);
-                    string fileType = file + ".jpg";
+                    string fileName = file + ".jpg";
                     // This is a plain concatenation, so SavedConfigPath must end in a directory
                     // separator.
-                    string path = GlobalClass.SavedConfigPath + fileType;
+                    string path = GlobalClass.SavedConfigPath + fileName;
 
                     // The file is written before the overwrite question, so declining still leaves
                     // the new capture on disk.
