@@ -47,7 +47,7 @@ namespace RS11SetupUtility
 
             string filepath = GlobalClass.DefaultSettingsFilename;
             string[] lines = File.ReadAllLines(filepath);
-            int fieldNo = -1;
+            int foundLine = -1;
             for (int i = 0; i < lines.Length; i++)
             {
                 if (lines[i] != "")
@@ -55,14 +55,14 @@ namespace RS11SetupUtility
                     string str = lines[i].Substring(0, 1);
                     if (str == groupName)
                     {
-                        fieldNo = i;
+                        foundLine = i;
                         break;
                     }
                 }
             }
             // When no matching line exists the file is rewritten unchanged.
-            if (fieldNo != -1)
-                lines[fieldNo] = sb.ToString();
+            if (foundLine != -1)
+                lines[foundLine] = sb.ToString();
 
             StreamWriter file = new System.IO.StreamWriter(filepath);
             foreach (string line in lines)
@@ -83,7 +83,7 @@ namespace RS11SetupUtility
 
             string filepath = GlobalClass.DefaultSettingsFilename;
             string[] lines = File.ReadAllLines(filepath);
-            int fieldNo = -1;
+            int foundLine = -1;
             for (int i = 0; i < lines.Length; i++)
             {
                 if (lines[i] != "")
@@ -94,13 +94,13 @@ namespace RS11SetupUtility
                     string str = lines[i].Substring(0, 1);
                     if (str == d.ToString())
                     {
-                        fieldNo = i;
+                        foundLine = i;
                         break;
                     }
                 }
             }
-            if (fieldNo != -1)
-                lines[fieldNo] = sb.ToString();
+            if (foundLine != -1)
+                lines[foundLine] = sb.ToString();
 
             StreamWriter file = new System.IO.StreamWriter(filepath);
             foreach (string line in lines)
