@@ -92,7 +92,6 @@ namespace RS11SetupUtility
             Form1.globalRef.analogs[j].AnalogNo = (byte)j;
             Form1.globalRef.analogs[j].EnsureDictionaryIsUpdated();
           }
-          string version = GlobalClass.VersionMode;
 
           RS11ConfigFileClass.SaveAllConfiguration(fileName);
 
