@@ -103,7 +103,7 @@ namespace RS11SetupUtility
             for (int analogNo = 0; analogNo <= 5; analogNo++)
             {
                 StringBuilder analogSetup = new StringBuilder();
-                analogSetup.Append(((int)(analogNo + 1)).ToString()+",");
+                analogSetup.Append((analogNo + 1).ToString()+",");
                 
                 // Values are written in the order the config enumerates them, but ParseAnalogData
                 // reads them back by position. That order is OnOff, Side, FieldIndex, UnitsIndex,
@@ -140,8 +140,7 @@ namespace RS11SetupUtility
             StringBuilder miscItems = new StringBuilder();
             {
                 int i;
-                var loopTo = 11;
-                for (i = 0; i <= loopTo; i++)
+                for (i = 0; i <= 11; i++)
                     miscItems.Append(miscItemFound[i] + ",");
                 miscGroup.Append(miscItems.ToString() + "\r\n");
                 miscGroup.Append("\r\n");
@@ -158,8 +157,7 @@ namespace RS11SetupUtility
             StringBuilder fuelCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo1 = 4;
-                for (i = 0; i <= loopTo1; i++)
+                for (i = 0; i <= 4; i++)
                     fuelCapItems.Append(fuelcapItemFound[i] + ",");
                 capGroup.Append(fuelCapItems.ToString() + "\r\n");
             }
@@ -172,8 +170,7 @@ namespace RS11SetupUtility
             StringBuilder waterCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo2 = 4;
-                for (i = 0; i <= loopTo2; i++)
+                for (i = 0; i <= 4; i++)
                     waterCapItems.Append(watercapItemFound[i] + ",");
                 capGroup.Append(waterCapItems.ToString() + "\r\n");
             }
@@ -187,8 +184,7 @@ namespace RS11SetupUtility
             StringBuilder oilCapItems = new StringBuilder();
             {
                 int i;
-                var loopTo3 = 4;
-                for (i = 0; i <= loopTo3; i++)
+                for (i = 0; i <= 4; i++)
                     oilCapItems.Append(oilcapItemFound[i] + ",");
                 capGroup.Append(oilCapItems.ToString() + "\r\n");
             }
@@ -210,7 +206,7 @@ namespace RS11SetupUtility
         public static void SaveAnalogSettings(int analogNo)
         {
              StringBuilder analogSetup = new StringBuilder();
-                analogSetup.Append(((int)(analogNo + 1)).ToString()+",");
+                analogSetup.Append((analogNo + 1).ToString()+",");
                 foreach(KeyValuePair<string, string> kvp in AnalogSettings.configs[analogNo])
                 {
                     analogSetup.Append(kvp.Value+",");
@@ -336,8 +332,7 @@ namespace RS11SetupUtility
         {
             try
             {
-                string stringy = str;
-                string[] items = System.Text.RegularExpressions.Regex.Split(stringy, ",");
+                string[] items = System.Text.RegularExpressions.Regex.Split(str, ",");
                 if (GlobalClass.utilityVersion != "4.00")
                 {
                     AnalogSettings.configs[a]["OnOff"] = items[1];
@@ -517,8 +512,7 @@ namespace RS11SetupUtility
         }
         private static void ParseCapacity(string str)
         {
-            string stringy = str;
-            string[] items = System.Text.RegularExpressions.Regex.Split(stringy, ",");
+            string[] items = System.Text.RegularExpressions.Regex.Split(str, ",");
             int capLoc = 0;
             // Any tag other than "F" or "W" goes to slot 2, so the order of the three lines does
             // not matter.
@@ -632,19 +626,19 @@ namespace RS11SetupUtility
 
         public float Calculate_TT_Multiplier_v2(float slope, float fullScale, float factor)
         {
-            float mult = slope * fullScale * factor / (float)127;
+            float mult = slope * fullScale * factor / 127;
             return mult;
         }
 
         public float Calculate_TT_Multiplier(float slope, float factor)
         {
-            float mult = slope * (float)20.48 * factor / (float)2048;
+            float mult = slope * (float)20.48 * factor / 2048;
             return mult;
         }
 
         public float CalculateMultiplier_v2(float slope, float fullScale, float factor)
         {
-            float mult = slope * fullScale * factor / (float)1024;
+            float mult = slope * fullScale * factor / 1024;
             return mult;
         }
 
@@ -658,7 +652,7 @@ namespace RS11SetupUtility
             // are.
             if (float.TryParse("20.48", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out scale))
             {
-                float mult = slope * scale * factor / (float)2048;
+                float mult = slope * scale * factor / 2048;
                 return mult;
             }
             else
@@ -673,7 +667,7 @@ namespace RS11SetupUtility
             float scale;
             if (float.TryParse("30.72", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out scale))
             {
-                float mult = slope * scale * factor / (float)3072;
+                float mult = slope * scale * factor / 3072;
                 return mult;
             }
             else
@@ -777,8 +771,8 @@ namespace RS11SetupUtility
             // Math.Round on decimal rounds halves to even, so 2.5 gives 2 and 3.5 gives 4. Casting
             // NaN or infinity to decimal throws OverflowException.
             decimal dec = Math.Round((decimal)multiplier);
-            int roundUp = (int)dec;
-            return roundUp;
+            int rounded = (int)dec;
+            return rounded;
         }
 
         /// <summary>
@@ -786,7 +780,7 @@ namespace RS11SetupUtility
         /// </summary>
         public float GetMultRnd()
         {
-            return (float)Convert.ToSingle(multRnd);
+            return Convert.ToSingle(multRnd);
         }
         #endregion
 
@@ -846,28 +840,25 @@ namespace RS11SetupUtility
             float tankValueHold = Convert.ToSingle(tankEntry);
             if (tankUnits == "Gallons")
             {
-                float convertToMM3 = (float)Convert.ToSingle("37.85", System.Globalization.CultureInfo.InvariantCulture);
+                float convertToMM3 = Convert.ToSingle("37.85", System.Globalization.CultureInfo.InvariantCulture);
                 tankValue = tankValueHold * convertToMM3;
                 // Convert.ToInt32 rounds to the nearest integer, with ties to even.
                 Int32 hexValue = Convert.ToInt32(tankValue);
-                string hex = String.Format("{0:X}", hexValue);
-                hexValueString = hex;
+                hexValueString = String.Format("{0:X}", hexValue);
 
             }
             else
             {
                 tankValue = tankValueHold * 10;
                 Int32 hexValue = Convert.ToInt32(tankValue);
-                string hex = String.Format("{0:X}", hexValue);
-
-                hexValueString = hex;
+                hexValueString = String.Format("{0:X}", hexValue);
             }
             // The scaled value must be at most 0xFFFFFF (16,777,215) to fit six digits. PadLeft
             // never shortens a longer string.
             string paddedValue = hexValueString.PadLeft(6, '0');
-            string hexHighByte = paddedValue.Substring(0, 2).ToString();
-            string hexMidByte = paddedValue.Substring(2, 2).ToString();
-            string hexLowByte = paddedValue.Substring(4, 2).ToString();
+            string hexHighByte = paddedValue.Substring(0, 2);
+            string hexMidByte = paddedValue.Substring(2, 2);
+            string hexLowByte = paddedValue.Substring(4, 2);
 
             return new string[] { hexHighByte, hexMidByte, hexLowByte };
 
@@ -916,7 +907,7 @@ namespace RS11SetupUtility
             }
             else
             {
-                calcAlarm = (float)(alarmEntered * factor);
+                calcAlarm = alarmEntered * factor;
             }
 
             var calcMsgBit = String.Format("Alarm Entered: {0} N2K Calculated Value: {1}", alarmEntered.ToString(), calcAlarm.ToString());
@@ -924,14 +915,13 @@ namespace RS11SetupUtility
             extConsole.globalRef.Info(calcMsgBit, "Calculation Alarm Trip Value Checks");
             // The cast drops the fraction. The result must be 0 to 0xFFFF to fit the two bytes,
             // because a negative value formats as eight hex digits.
-            string hex = String.Format("{0:X}", (Int32)calcAlarm);
-            hexValueString = hex;
+            hexValueString = String.Format("{0:X}", (Int32)calcAlarm);
             string paddedValue = hexValueString.PadLeft(4, '0');
 
             string calcMsg = String.Format("Alarm Value In: {0}  Hex Value for Alarm Value: {1}",calcAlarm.ToString(), paddedValue);
             Console.WriteLine(calcMsg);
             extConsole.globalRef.Info(calcMsg, "Calculation Alarm Trip Value Checks");
-            return new string[] { paddedValue.Substring(0, 2).ToString(), paddedValue.Substring(2, 2).ToString() };
+            return new string[] { paddedValue.Substring(0, 2), paddedValue.Substring(2, 2) };
         }
 
         private string GetFieldFromIndex(int index, string caller)
