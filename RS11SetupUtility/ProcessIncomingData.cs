@@ -40,47 +40,47 @@ namespace RS11SetupUtility
             }
         }
 
-        public void SendForProcessing(string HexChar)
+        public void SendForProcessing(string sentence)
         {
-             string testString = HexChar;
-             string HexChar2 = HexChar;
-             HexChar2 = HexChar2.Trim(); // Removing leading and trailing whitespace.
+             string testString = sentence;
+             string trimmedSentence = sentence;
+             trimmedSentence = trimmedSentence.Trim(); // Removing leading and trailing whitespace.
 
             // Empty fields between consecutive commas are kept as "" entries, so each field index
             // matches its position in the sentence. Index 0 holds the tag.
-            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar2, ","); // Split on commas
+            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(trimmedSentence, ","); // Split on commas
 
             // Sentences shorter than ten characters are dropped. This also keeps Substring(1, 5)
             // within range.
-            if (HexChar.Length >= 10)
+            if (sentence.Length >= 10)
              {
             // The sentence tag is the five characters after the first one, so "$PNOLA,..." gives
             // "PNOLA". The tag is read from the untrimmed input, while the fields come from the
             // trimmed copy.
-            string checkForMatch = HexChar.Substring(1, 5);
+            string checkForMatch = sentence.Substring(1, 5);
                 switch (checkForMatch)
                  {
                      case "PNOLA":
                          // The store must be updated before processing, because the Process
                          // methods read from the GlobalClass stores and not from the split fields.
                          UpdatePNOLADict(BrokeninBits);
-                         ProcessPNOLA(HexChar2);
+                         ProcessPNOLA(trimmedSentence);
                          break;
                      case "ERRPM":
                          if (BrokeninBits.Length < 3) break; // side field 2 missing
                          UpdateERRPMDict(BrokeninBits);
-                         ProcessERRPM(HexChar2);
+                         ProcessERRPM(trimmedSentence);
                          break;
                      case "PNOLF":
                          if (BrokeninBits.Length < 2) break; // side field 1 missing
                          UpdatePNOLFDict(BrokeninBits);
-                         ProcessPNOLF(HexChar2);
+                         ProcessPNOLF(trimmedSentence);
                          break;
                  }
              }
         }
 
-        private void ProcessPNOLA(string HexChar)
+        private void ProcessPNOLA(string sentence)
         {
             // Field 0 is the tag, so analog fields 1 to 6 feed dials 0 to 5.
             int count = 1;
@@ -107,9 +107,9 @@ namespace RS11SetupUtility
 
 
 
-        private void ProcessERRPM(string HexChar)
+        private void ProcessERRPM(string sentence)
         {
-            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
+            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(sentence, ",");
             int temp;
 
             if (int.TryParse(BrokeninBits[2], out temp))
@@ -156,9 +156,9 @@ namespace RS11SetupUtility
             }
         }
 
-        private void ProcessPNOLF(string HexChar)
+        private void ProcessPNOLF(string sentence)
         {
-            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(HexChar, ",");
+            string[] BrokeninBits = System.Text.RegularExpressions.Regex.Split(sentence, ",");
             int temp;
 
             if (int.TryParse(BrokeninBits[1], out temp))

@@ -21,10 +21,10 @@ namespace RS11SetupUtility
 
 
         }
-        public void ProcessQuery(string HexChar)
+        public void ProcessQuery(string line)
         {
             string sb;
-            sb = HexChar;
+            sb = line;
 
             TermWindowControl.globalRef.updateTerminal(sb);
             extConsole.globalRef.Info(sb, ": Query Printout  :");
@@ -34,7 +34,7 @@ namespace RS11SetupUtility
             // Check for presence of RS11
             if (GlobalClass.SearchDevice == true)
             {
-                // Detection reads the accumulated GlobalClass.Query, not the HexChar just
+                // Detection reads the accumulated GlobalClass.Query, not the line just
                 // received.
                 GlobalClass.FoundDevice = CheckForDevice(GlobalClass.Query.ToString());
                 if (GlobalClass.FoundDevice != "none")

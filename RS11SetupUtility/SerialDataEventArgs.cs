@@ -34,27 +34,27 @@ namespace RS11SetupUtility
         #endregion
 
         #region void ParseIncoming()
-        public void ParseIncoming(string hexChars)
+        public void ParseIncoming(string line)
         {
             // Query replies go only to ProcessQuery, not to the terminal, EEPROM capture or queue.
             if (GlobalClass.QuerySent == true)
             {
-                ProcessQueryCommand.globalRef.ProcessQuery(hexChars);
+                ProcessQueryCommand.globalRef.ProcessQuery(line);
                 return;
             }
 
             if (GlobalClass.EEPROMSent == true)
             {
-                GlobalClass.EEPROM.Append(hexChars);
+                GlobalClass.EEPROM.Append(line);
             }
 
-            SentToTerminal(hexChars);
+            SentToTerminal(line);
         }
         #endregion
 
-        private void SentToTerminal(String HexChar)
+        private void SentToTerminal(String line)
         {
-            String buff = HexChar;
+            String buff = line;
             // Lines under 10 characters are neither shown nor queued, though EEPROM capture has
             // already kept them.
             if (buff.Length>=10)
@@ -64,11 +64,11 @@ namespace RS11SetupUtility
             }
         }
         
-        private void SendToQueue(String HexChar)
+        private void SendToQueue(String line)
         {
             if (!GlobalClass.TimeoutChk)
             {
-                GlobalClass.INData.Enqueue(HexChar);
+                GlobalClass.INData.Enqueue(line);
             }
         }
     }

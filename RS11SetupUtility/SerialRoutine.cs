@@ -72,13 +72,13 @@ namespace RS11SetupUtility
             try
             {
                 SerialPort sp = (SerialPort)sender;
-                string hexChars = sp.ReadLine();
+                string line = sp.ReadLine();
                 // Kept for RunEvent, which checks that the device answers.
-                StrBuf = hexChars;
+                StrBuf = line;
 
                 // Blank lines are dropped before TimeoutChk is cleared, so they do not count as
                 // the device answering.
-                if (string.IsNullOrWhiteSpace(hexChars))
+                if (string.IsNullOrWhiteSpace(line))
                 {
                     return;
                 }
@@ -92,7 +92,7 @@ namespace RS11SetupUtility
                     // The args constructor does the routing, and the args are only built when a
                     // handler is attached, so with no subscriber received lines go nowhere. This
                     // runs on the port's event thread, not the UI thread.
-                    NewSerialDataRecieved(this, new SerialDataEventArgs(hexChars));               
+                    NewSerialDataRecieved(this, new SerialDataEventArgs(line));               
                 }
             }
             catch (System.TimeoutException)
