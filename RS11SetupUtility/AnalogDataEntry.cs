@@ -1651,10 +1651,10 @@ namespace RS11SetupUtility
                 int fieldCheck = int.Parse(AnalogSettings.configs[analogNo]["FieldIndex"]);
 
                 int unitsIndex = int.Parse(AnalogSettings.configs[analogNo]["UnitsIndex"]);
-                float voltIndex1 = float.Parse(AnalogSettings.configs[analogNo]["Volt1"], CultureInfo.InvariantCulture);
-                float valueIndex1 = float.Parse(AnalogSettings.configs[analogNo]["Value1"], CultureInfo.InvariantCulture);
-                float voltIndex2 = float.Parse(AnalogSettings.configs[analogNo]["Volt2"], CultureInfo.InvariantCulture);
-                float valueIndex2 = float.Parse(AnalogSettings.configs[analogNo]["Value2"], CultureInfo.InvariantCulture);
+                float volt1 = float.Parse(AnalogSettings.configs[analogNo]["Volt1"], CultureInfo.InvariantCulture);
+                float value1 = float.Parse(AnalogSettings.configs[analogNo]["Value1"], CultureInfo.InvariantCulture);
+                float volt2 = float.Parse(AnalogSettings.configs[analogNo]["Volt2"], CultureInfo.InvariantCulture);
+                float value2 = float.Parse(AnalogSettings.configs[analogNo]["Value2"], CultureInfo.InvariantCulture);
 
                 // At this point we have all of our text values -- time to put them in there respective decimals/integers/floats so that we can begin
                 // doing calculations.  We will do some for here ..then we will send the remaining ones to the processanalogdata class which
@@ -1671,21 +1671,21 @@ namespace RS11SetupUtility
                         {
                             case 0:  // Celsius
                                 // Example: 100 °C gives 373.
-                                dValue1 = valueIndex1 + 273;
-                                dValue2 = valueIndex2 + 273;
+                                dValue1 = value1 + 273;
+                                dValue2 = value2 + 273;
                                 break;  // Convert from CELSIUS to Kelvin
 
                             case 1:  // Fahrenheit 
                                 // Example: 212 °F gives 0.555 × 212 + 255 = 372.66.
-                                dValue1 = (0.555f * valueIndex1) + 255f;
-                                dValue2 = (0.555f * valueIndex2) + 255f;
+                                dValue1 = (0.555f * value1) + 255f;
+                                dValue2 = (0.555f * value2) + 255f;
                                 break;  // Convert from FAHRENHEIT to Kelvin
                         }
                     }
                     else
                     {
-                        dValue1 = valueIndex1;
-                        dValue2 = valueIndex2;
+                        dValue1 = value1;
+                        dValue2 = value2;
                     }
 
                     // The name returned must match a key of factConvLookup; otherwise
@@ -1693,13 +1693,13 @@ namespace RS11SetupUtility
                     string fieldSelected = GetFieldFromIndex(fieldCheck, analogName);
                     fact_conv = GetFactorFromField(fieldSelected);
 
-                    slope = ProcessAnalogData.globalRef.CalculateSlope(dValue1, dValue2, voltIndex1, voltIndex2);
+                    slope = ProcessAnalogData.globalRef.CalculateSlope(dValue1, dValue2, volt1, volt2);
                     string slopeOut = String.Format("{0} Slope Calc: {1}", analogName, slope.ToString());
                     Console.WriteLine(slopeOut);
                     extConsole.globalRef.Info(slopeOut, "Calculation Checks");
 
 
-                    intercept = ProcessAnalogData.globalRef.CalculateIntercept(dValue1, voltIndex1, slope);
+                    intercept = ProcessAnalogData.globalRef.CalculateIntercept(dValue1, volt1, slope);
                     string interceptOut = String.Format("{0} Intercept Calc: {1}", analogName, intercept.ToString());
                     Console.WriteLine(interceptOut);
                     extConsole.globalRef.Info(interceptOut, "Calculation Checks");
