@@ -409,9 +409,9 @@ namespace RS11SetupUtility
         /// </summary>
         private void DialDisplayProcessing(int DialNo, string dataIn, string testData)
         {
-            double MyDouble;
+            double reading;
             // Readings that do not parse, such as "---", leave the dial's previous value in place.
-            if (double.TryParse(dataIn, NumberStyles.Any, CultureInfo.InvariantCulture, out MyDouble))
+            if (double.TryParse(dataIn, NumberStyles.Any, CultureInfo.InvariantCulture, out reading))
             {
                 // Calculate the line  slope for the corresponding dial
                 try
@@ -419,24 +419,24 @@ namespace RS11SetupUtility
                     // Volt1     Value1           Volt2   Value2
                     // X1         Y1    to    X2          Y2
 
-                    double AD_Reading_X2 = double.Parse(AnalogSettings.configs[DialNo]["Volt1"], CultureInfo.InvariantCulture);
-                    double Pressure_Value_Y2 = double.Parse(AnalogSettings.configs[DialNo]["Value1"], CultureInfo.InvariantCulture);
-                    double AD_Reading_X1 = double.Parse(AnalogSettings.configs[DialNo]["Volt2"], CultureInfo.InvariantCulture);
-                    double Pressure_Value_Y1 = double.Parse(AnalogSettings.configs[DialNo]["Value2"], CultureInfo.InvariantCulture);
+                    double AD_Reading_X1 = double.Parse(AnalogSettings.configs[DialNo]["Volt1"], CultureInfo.InvariantCulture);
+                    double Pressure_Value_Y1 = double.Parse(AnalogSettings.configs[DialNo]["Value1"], CultureInfo.InvariantCulture);
+                    double AD_Reading_X2 = double.Parse(AnalogSettings.configs[DialNo]["Volt2"], CultureInfo.InvariantCulture);
+                    double Pressure_Value_Y2 = double.Parse(AnalogSettings.configs[DialNo]["Value2"], CultureInfo.InvariantCulture);
                     
                     double Pressure_Offest = double.Parse(AnalogSettings.settings[DialNo]["Minimum"], CultureInfo.InvariantCulture); // Now driven from the Minimum Value
 
-                    // m = (Y2 - Y1) / (X2 - X1)
-                    double slopeM = (Pressure_Value_Y2 - Pressure_Value_Y1) / (AD_Reading_X2 - AD_Reading_X1);
+                    // m = (Y1 - Y2) / (X1 - X2)
+                    double slopeM = (Pressure_Value_Y1 - Pressure_Value_Y2) / (AD_Reading_X1 - AD_Reading_X2);
 
-                    // b = Y2 - m * X2
-                    double constantB = Pressure_Value_Y2 - (slopeM * AD_Reading_X2);
+                    // b = Y1 - m * X1
+                    double constantB = Pressure_Value_Y1 - (slopeM * AD_Reading_X1);
 
 
                     // Y = m * X + b
-                    double resultesY = (slopeM * MyDouble) + constantB;
+                    double resultY = (slopeM * reading) + constantB;
 
-                    AnalogSettings.dialHoldingLookup[DialNo] = resultesY.ToString("F3", CultureInfo.InvariantCulture);
+                    AnalogSettings.dialHoldingLookup[DialNo] = resultY.ToString("F3", CultureInfo.InvariantCulture);
 
                 }
                 catch (IndexOutOfRangeException)

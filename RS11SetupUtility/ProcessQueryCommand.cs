@@ -70,19 +70,19 @@ namespace RS11SetupUtility
             if (serNoLocation >= 0 && s1.Length >= serNoLocation + 10)                  // if there
             {
                 // extract the six characters following the device name
-                string SerNoWEsp = s1.Substring(serNoLocation + 4, 6);
-                SerNoWEsp = SerNoWEsp.Trim();                               // strip whitespace
+                string versionText = s1.Substring(serNoLocation + 4, 6);
+                versionText = versionText.Trim();                               // strip whitespace
 
                 // extract the firmware version
-                if (SerNoWEsp.Substring(0, 1) == "v")                // new firmware
+                if (versionText.Substring(0, 1) == "v")                // new firmware
                 {
                     // For example, six characters " v5.10" trim to "v5.10", giving "5.10"; "5.100
                     // " gives "5.10" through the else branch.
-                    GlobalClass.FirmwareVersion = SerNoWEsp.Substring(1, 4);
+                    GlobalClass.FirmwareVersion = versionText.Substring(1, 4);
                 }
                 else
                 {
-                    GlobalClass.FirmwareVersion = SerNoWEsp.Substring(0, 4);  // if so save it
+                    GlobalClass.FirmwareVersion = versionText.Substring(0, 4);  // if so save it
                 }
 
 
