@@ -562,7 +562,7 @@ namespace RS11SetupUtility
             }
 
             String value;
-            Double test2;
+            Double truncated;
             int valueInt;
 
             //== Start ==================================================
@@ -579,11 +579,11 @@ namespace RS11SetupUtility
             else
             {
                 //Cut out digit if user entered more than 4 digits
-                test2 = numbToInt / 10;
+                truncated = numbToInt / 10;
                 // numbToInt / 10 is integer division done before the Double assignment, so five
                 // digits are truncated to four: 12349 becomes 1234, and 25000 sends "@X1+2500"
                 // with TimesTen set.
-                valueInt = Convert.ToInt32(test2);
+                valueInt = Convert.ToInt32(truncated);
 
                 //Re-append any zero afterward
                 value = valueInt.ToString().PadLeft(4, '0');

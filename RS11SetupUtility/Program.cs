@@ -6,11 +6,10 @@ namespace RS11SetupUtility
     static class Program
     {
         /// <summary>
-        /// Creates what the code uses and nothing else creates: the analog and RPM dictionaries,
-        /// which Form1's constructor reads, and the serial routine with a subscriber, without
-        /// which received lines are never routed, and on Mono the pump that raises its
-        /// DataReceived. "utility" and "develop" on the command line
-        /// show the Utilities menus.
+        /// Creates the analog and RPM dictionaries, which Form1's constructor reads, and the
+        /// serial routine with a subscriber, without which received lines are never routed, and
+        /// on Mono the pump that raises its DataReceived. "utility" and "develop" on the command
+        /// line show the Utilities menus.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
