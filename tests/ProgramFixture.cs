@@ -52,13 +52,20 @@ namespace RS11SetupUtility.Tests
             Form1.globalRef.Invoke(a);
         }
 
-        /// <summary>Polls until the condition holds; false after the timeout.</summary>
+        /// <summary>
+        /// Polls until the condition holds; false after the timeout. A condition that reads
+        /// Application.OpenForms while the UI thread opens or closes a form is tried again.
+        /// </summary>
         public static bool Wait(Func<bool> condition, int ms)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (DateTime.Now < end)
             {
-                if (condition()) return true;
+                try
+                {
+                    if (condition()) return true;
+                }
+                catch (InvalidOperationException) { }
                 Thread.Sleep(50);
             }
             return condition();
