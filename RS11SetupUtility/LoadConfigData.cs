@@ -87,8 +87,7 @@ namespace RS11SetupUtility
 
         private void LoadConfigData_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Dispose();
-            e.Cancel = true;
+            // The close goes ahead: a dialog opened with Show() is disposed by it.
         }
         
 

@@ -63,8 +63,7 @@ namespace RS11SetupUtility
 
     private void SaveConfigData_FormClosing(object sender, FormClosingEventArgs e)
     {
-      Dispose();
-      e.Cancel = true;
+      // The close goes ahead: a dialog opened with Show() is disposed by it.
     }
 
 
